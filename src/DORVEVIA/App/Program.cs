@@ -1,0 +1,10 @@
+using System;
+
+internal static class Program
+{
+	[STAThread]
+	private static void Start()
+	{
+		Program2.Main();
+	}
+}
