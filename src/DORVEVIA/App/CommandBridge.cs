@@ -3,30 +3,36 @@ using System.IO;
 
 internal sealed class CommandBridge
 {
+	internal static ProSerialPort Port;
+
 	internal static bool SendToPort(ProSerialPort port, out string infoMsg)
 	{
-		object[] array = new object[]
+		infoMsg = string.Empty;
+		for (int i = 0; i < SensorData.Frames.Length; i++)
 		{
-			port,
-			null
-		};
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		try
-		{
-			return (bool)invoker.yi(stream, "", array);
+			port.Write(SensorData.Frames[i], 0, 22);
+			if (!CommandBridge.Acknowledged(port))
+			{
+				infoMsg = string.Format(SlotMap.Slots[10][9], i);
+				return false;
+			}
 		}
-		finally
-		{
-			infoMsg = (string)array[1];
-		}
+		return true;
 	}
 	internal static bool SendCommand(string command)
 	{
-		object[] array = new object[]
+		CommandBridge.Port.Write(command);
+		return CommandBridge.Acknowledged(CommandBridge.Port);
+	}
+	private static bool Acknowledged(ProSerialPort port)
+	{
+		try
 		{
-			command
-		};
-		return (bool)Bridge.ug().yi(Bridge.uh(), "_je-E\\$riU", array);
+			return port.ReadByte() == 6;
+		}
+		catch (System.TimeoutException)
+		{
+			return false;
+		}
 	}
 }

@@ -3,7 +3,7 @@ using System;
 internal static class Program
 {
 	[STAThread]
-	private static void Start()
+	private static void Main()
 	{
 		Program2.Main();
 	}

@@ -442,17 +442,17 @@ public static class ToneCodes
 		string result;
 		if (data[index + 1] < 48)
 		{
-			result = ((FrameBuilder.anh(data[index + 1]) * 100 + FrameBuilder.anh(data[index])) * 0.1).ToString(StringLookup.uc(-592385075));
+			result = ((FrameBuilder.FromBcd(data[index + 1]) * 100 + FrameBuilder.FromBcd(data[index])) * 0.1).ToString(StringLookup.uc(-592385075));
 		}
 		else if (data[index + 1] < 144)
 		{
-			int num = (data[index + 1] - 128) * 100 + FrameBuilder.anh(data[index]);
+			int num = (data[index + 1] - 128) * 100 + FrameBuilder.FromBcd(data[index]);
 			string text = num.ToString(StringLookup.uc(-592385029));
 			result = (StringLookup.uc(-592385141) + text + StringLookup.uc(-592385037)).ToString();
 		}
 		else if (SensorData.Layout.bcs().aon() && data[index + 1] < 208)
 		{
-			string text = ((data[index + 1] - 192) * 100 + FrameBuilder.anh(data[index])).ToString(StringLookup.uc(-592385029));
+			string text = ((data[index + 1] - 192) * 100 + FrameBuilder.FromBcd(data[index])).ToString(StringLookup.uc(-592385029));
 			result = (StringLookup.uc(-592385141) + text + StringLookup.uc(-592385071)).ToString();
 		}
 		else

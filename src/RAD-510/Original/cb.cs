@@ -53,9 +53,10 @@ internal sealed class SensorData
 
 	static SensorData()
 	{
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		invoker.bao(stream, "%YqO&\\$riU", null);
+		SensorData.Layout = ProductCatalog.GetProducts()[Jo.App.Properties.Settings.Default.Model];
+		SensorData.Session = SensorData.Layout.GetItems()[Jo.App.Properties.Settings.Default.Range];
+		SensorData.Note = Jo.App.Properties.Settings.Default.Port;
+		SensorData.Enabled = true;
 	}
 
 	public static void AddReadyHandler(SensorData.StateHandler handler)
@@ -112,36 +113,30 @@ internal sealed class SensorData
 
 	public static void NotifyReady()
 	{
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		invoker.bao(stream, "2MS]M\\$riU", null);
+		SensorData.StateHandler handler = SensorData.readyHandlers;
+		if (handler != null)
+		{
+			handler();
+		}
 	}
 
 	public static void NotifyFailed()
 	{
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		invoker.bao(stream, "6\\`(Z\\$riU", null);
+		SensorData.StateHandler handler = SensorData.updatedHandlers;
+		if (handler != null)
+		{
+			handler();
+		}
 	}
 
 	public static void OnValidating(object sender, CancelEventArgs e)
 	{
-		object[] args = new object[2];
-		args[0] = sender;
-		args[1] = e;
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		invoker.bao(stream, "9_Ps)\\$riU", args);
+		SensorData.NotifyFailed();
 	}
 
 	public static void OnChanged(object sender, EventArgs e)
 	{
-		object[] args = new object[2];
-		args[0] = sender;
-		args[1] = e;
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		invoker.bao(stream, "r:IJ-\\$riU", args);
+		SensorData.Enabled = false;
 	}
 
 	public static int GetLevel()
@@ -160,8 +155,21 @@ internal sealed class SensorData
 
 	public static void NotifyStopped()
 	{
-		CommandInvoker invoker = Bridge.ug();
-		Stream stream = Bridge.uh();
-		invoker.bao(stream, "E/qE:\\$riU", null);
+		int channels = SensorData.Layout.ChannelCount();
+		SensorData.Readings = new decimal[2, channels];
+		SensorData.Labels = new string[2, channels];
+		SensorData.Alarms = new int[channels];
+		SensorData.Warnings = new int[channels];
+		SensorData.Faults = new int[channels];
+		SensorData.Errors = new int[channels];
+		SensorData.Codes = new int[channels];
+		SensorData.Frames = new byte[channels + 1][];
+		SensorData.Mode = 0;
+		SensorData.Status = 0;
+		SensorData.level = 0;
+		SensorData.Temperature = 0;
+		SensorData.Humidity = 0;
+		SensorData.Pressure = 0;
+		ToneCodes.EnsureCodeLists();
 	}
 }

@@ -238,7 +238,7 @@ public sealed partial class ChannelEditorForm : Form
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["ChanName"]);
                     if (index > 0)
                     {
-                        if (!SensorData.Limits.IsValidFrequency(SensorData.Readings[0, channel]) && SensorData.Readings[0, channel] > 0)
+                        if (!SensorData.Session.IsValidFrequency(SensorData.Readings[0, channel]) && SensorData.Readings[0, channel] > 0)
                         {
                             SensorData.Readings[0, channel] = 0;
                             earma = true;
@@ -271,7 +271,7 @@ public sealed partial class ChannelEditorForm : Form
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["ChanFreg"]);
                     if (index > 0)
                     {
-                        if (!SensorData.Limits.IsValidFrequency(SensorData.Readings[1, channel]) && SensorData.Readings[1, channel] > 0)
+                        if (!SensorData.Session.IsValidFrequency(SensorData.Readings[1, channel]) && SensorData.Readings[1, channel] > 0)
                         {
                             SensorData.Readings[1, channel] = 0;
                             earma = true;
@@ -636,7 +636,7 @@ public sealed partial class ChannelEditorForm : Form
         {
             return string.Empty;
         }
-        value = SensorData.Limits.RoundFrequency(value);
+        value = SensorData.Session.RoundFrequency(value);
         return value.ToString("0.00000");
     }
 
@@ -1009,6 +1009,10 @@ public sealed partial class ChannelEditorForm : Form
                         }
                     }
                 }
+            }
+            if (oldValue != newValue)
+            {
+                SensorData.OnChanged(sender, e);
             }
             oldValue = null;
             newValue = null;
