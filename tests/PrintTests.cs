@@ -35,7 +35,7 @@ public class PrintTests
 	[Fact]
 	public void PrintSendsAJobThatArrivesAsAPdf()
 	{
-		DirectoryInfo folder = new DirectoryInfo(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF"));
+		DirectoryInfo folder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
 		DateTime start = DateTime.Now.AddSeconds(-1);
 		using (MainForm2 main = App.Start())
 		{

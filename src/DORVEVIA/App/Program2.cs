@@ -7,7 +7,6 @@ internal static class Program2
 	public static void Main()
 	{
 		Application.EnableVisualStyles();
-		Application.SetCompatibleTextRenderingDefault(false);
 		RegisterServer.Language = Settings.Default.Language;
 		if (!SlotMap.LoadSlots())
 		{
