@@ -74,10 +74,12 @@ public class RadioTests
 	public void ReadWithNoRadioAnsweringLeavesTheDataAsItWas()
 	{
 		string quiet = Path.Combine(Path.GetTempPath(), "quiet-port");
+		File.Delete(quiet);
+		File.Delete(quiet + "-end");
 		using (MainForm2 main = App.Start())
 		using (Process line = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + quiet + " pty,raw,echo=0,link=" + quiet + "-end") { UseShellExecute = false }))
 		{
-			for (int i = 0; i < 100 && !File.Exists(quiet + "-end"); i++)
+			for (int i = 0; i < 100 && !(File.Exists(quiet) && File.Exists(quiet + "-end")); i++)
 			{
 				Thread.Sleep(50);
 			}
