@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -73,7 +74,7 @@ internal static class App
 		timer.Interval = 50;
 		timer.Tick += delegate
 		{
-			foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+			foreach (Form form in Application.OpenForms.OfType<Form>().ToList())
 			{
 				if (form.Modal)
 				{
@@ -93,13 +94,5 @@ internal static class App
 			timer.Dispose();
 		}
 		return texts;
-	}
-
-	private static IEnumerable<Form> Cast(this FormCollection forms)
-	{
-		foreach (Form form in forms)
-		{
-			yield return form;
-		}
 	}
 }

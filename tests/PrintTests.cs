@@ -29,7 +29,7 @@ public class PrintTests
 	private static bool Printed(DirectoryInfo folder, DateTime start)
 	{
 		folder.Refresh();
-		return folder.Exists && folder.GetFiles("*.pdf").Any(file => file.LastWriteTime >= start && File.ReadAllText(file.FullName).StartsWith("%PDF") && File.ReadAllText(file.FullName).TrimEnd().EndsWith("%%EOF"));
+		return folder.Exists && folder.GetFiles("*.pdf").Where(file => file.LastWriteTime >= start).Select(file => File.ReadAllText(file.FullName)).Any(text => text.StartsWith("%PDF") && text.TrimEnd().EndsWith("%%EOF"));
 	}
 
 	[Fact]
