@@ -146,6 +146,23 @@ public class MainFormTests
 	}
 
 	[Fact]
+	public void OptionsKeepTheTimeOutInStepsWhenTheirWindowCloses()
+	{
+		using (MainForm2 main = App.Start())
+		{
+			OptionsForm form = new OptionsForm();
+			form.MdiParent = main;
+			form.Show();
+			App.Get<ComboBox>(form, "size2Combo").SelectedIndex = 5;
+			App.Get<ComboBox>(form, "initialAssyCombo").SelectedIndex = 3;
+			App.Get<Button>(form, "okButton").PerformClick();
+			Assert.True(form.IsDisposed);
+			Assert.Equal(new int[] { 3, 5 }, new int[] { SensorData.Temperature, SensorData.Status });
+			main.Close();
+		}
+	}
+
+	[Fact]
 	public void AboutViewAndWindowMenusWork()
 	{
 		using (MainForm2 main = App.Start())

@@ -351,13 +351,13 @@ public sealed class OptionsForm : Form {
         }
 
         initialAssyLabel.Visible = initialAssyLabel.Enabled = SensorData.Layout.GetOptions().ShowInitialAssy();
-        initialAssyCombo.Visible = initialAssyCombo.Enabled = SensorData.Layout.GetOptions().ShowInitialAssy();
+        initialAssyCombo.Visible = initialAssyCombo.Enabled = initialAssyCombo.CausesValidation = SensorData.Layout.GetOptions().ShowInitialAssy();
         if (SensorData.Layout.GetOptions().ShowInitialAssy()) {
             initialAssyLabel.Text = SlotMap.Slots[4][4] + SlotMap.Slots[4][20];
         }
 
         randomSpeedLabel.Visible = randomSpeedLabel.Enabled = SensorData.Layout.GetOptions().ShowRandomSpeed();
-        randomSpeedUpDown.Visible = randomSpeedUpDown.Enabled = SensorData.Layout.GetOptions().ShowRandomSpeed();
+        randomSpeedUpDown.Visible = randomSpeedUpDown.Enabled = randomSpeedUpDown.CausesValidation = SensorData.Layout.GetOptions().ShowRandomSpeed();
         if (SensorData.Layout.GetOptions().ShowRandomSpeed()) {
             randomSpeedLabel.Text = SlotMap.Slots[4][4] + SlotMap.Slots[4][21];
         }
