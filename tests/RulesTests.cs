@@ -86,7 +86,10 @@ public class RulesTests
 		SensorData.Mode = 4;
 		SensorData.SetLevel(2);
 		SensorData.Temperature = 5;
+		SensorData.Readings[0, 2] = 99.5m;
 		byte[][] frames = RulesTests.BuildAndReadBack();
+		Assert.Equal(new byte[] { 0x00, 0x00, 0x95, 0x09 }, frames[3].Skip(5).Take(4).ToArray());
+		Assert.Equal(99.5m, SensorData.Readings[0, 2]);
 		Assert.Equal(new byte[] { 6, 0x57, 0, 0x10, 0x10, 0x00, 0x20, 0x65, 0x14, 0x50, 0x12, 0x60, 0x14, 0x85, 0x08, 0x23, 0x80, 0x2D, 0xFF, 0xFF, 0xFF }, frames[1].Take(21).ToArray());
 		Assert.Equal((byte)(frames[1].Skip(5).Take(16).Sum(value => value) % 256), frames[1][21]);
 		Assert.Equal(new byte[] { 6, 0x57, 0x01, 0x00, 0x10 }, frames[16].Take(5).ToArray());

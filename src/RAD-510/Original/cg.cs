@@ -250,7 +250,7 @@ internal sealed class FrameBuilder
 		}
 		else
 		{
-			string digits = ((int)(value * 100000m)).ToString();
+			string digits = ((int)(value * 100000m)).ToString("D8");
 			for (index = 0; index < digits.Length / 2; index++)
 			{
 				bytes.SetValue(byte.Parse(digits.Substring(index * 2, 2), NumberStyles.AllowHexSpecifier), 3 - index);
