@@ -11,9 +11,9 @@ internal sealed class Product
 
 	private OptionsLayout optionsLayout;
 
-	private PriceBand[] bands;
+	private FrequencyBand[] bands;
 
-	public Product(string name, string code, int channels, ChannelLayout channelLayout, OptionsLayout optionsLayout, params PriceBand[] bands)
+	public Product(string name, string code, int channels, ChannelLayout channelLayout, OptionsLayout optionsLayout, params FrequencyBand[] bands)
 	{
 		this.name = name;
 		this.code = code;
@@ -43,12 +43,12 @@ internal sealed class Product
 		return this.code;
 	}
 
-	public PriceBand[] GetItems()
+	public FrequencyBand[] GetItems()
 	{
 		return this.bands;
 	}
 
-	public PriceBand[] bcq()
+	public FrequencyBand[] bcq()
 	{
 		return this.GetItems();
 	}
@@ -58,7 +58,7 @@ internal sealed class Product
 		return System.Array.ConvertAll(this.bands, band => band.ToString());
 	}
 
-	public PriceBand GetItem(string name)
+	public FrequencyBand GetItem(string name)
 	{
 		return System.Array.Find(this.bands, band => band.GetName() == name);
 	}

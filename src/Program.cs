@@ -5,6 +5,6 @@ internal static class Program
 	[STAThread]
 	private static void Main()
 	{
-		Program2.Main();
+		Startup.Run();
 	}
 }

@@ -8,7 +8,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Starts the program's parts the way Program2 and MainForm2 join them.
+// Starts the program's parts the way Startup and MainForm join them.
 internal static class App
 {
 	private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
@@ -29,11 +29,11 @@ internal static class App
 		SensorData.NotifyStopped();
 	}
 
-	public static MainForm2 Start(int model = 0, int band = 0)
+	public static MainForm Start(int model = 0, int band = 0)
 	{
 		App.LoadLanguage();
 		App.Use(model, band);
-		MainForm2 form = new MainForm2();
+		MainForm form = new MainForm();
 		form.Show();
 		Application.DoEvents();
 		return form;

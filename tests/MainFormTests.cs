@@ -9,7 +9,7 @@ public class MainFormTests
 	[Fact]
 	public void StartOpensANewFileInTheChannelEditor()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			Assert.Matches(@"^RAD-200\(V\)-\d+ - RAD-200$", main.Text);
 			Assert.IsType<ChannelEditorForm>(Assert.Single(main.MdiChildren));
@@ -23,7 +23,7 @@ public class MainFormTests
 	[Fact]
 	public void NewClearsTheChannels()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			SensorData.Readings[0, 0] = 146.5m;
 			SensorData.Status = 4;
@@ -38,7 +38,7 @@ public class MainFormTests
 	public void SaveAndOpenGiveBackTheChannelsOptionsAndModel()
 	{
 		string file = App.TempFile();
-		using (MainForm2 main = App.Start(2, 1))
+		using (MainForm main = App.Start(2, 1))
 		{
 			SensorData.Readings[0, 20] = 446.00625m;
 			SensorData.Readings[1, 20] = 446.1m;
@@ -69,7 +69,7 @@ public class MainFormTests
 	[Fact]
 	public void ModelRangeChangesTheModelAndBand()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			try
 			{
@@ -100,7 +100,7 @@ public class MainFormTests
 	[Fact]
 	public void EditingAChannelRoundsTheFrequencyAndNormalizesTheTone()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			DataGridView grid = App.Get<DataGridView>(main.MdiChildren[0], "dataGridView1");
 			MainFormTests.Edit(grid, 1, "146.52");
@@ -125,7 +125,7 @@ public class MainFormTests
 	[Fact]
 	public void OptionsShowAndStoreTheRadioWideValues()
 	{
-		using (MainForm2 main = App.Start(1, 0))
+		using (MainForm main = App.Start(1, 0))
 		{
 			SensorData.Temperature = 120;
 			OptionsForm form = new OptionsForm();
@@ -148,7 +148,7 @@ public class MainFormTests
 	[Fact]
 	public void OptionsKeepTheTimeOutInStepsWhenTheirWindowCloses()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			OptionsForm form = new OptionsForm();
 			form.MdiParent = main;
@@ -165,7 +165,7 @@ public class MainFormTests
 	[Fact]
 	public void AboutViewAndWindowMenusWork()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			Assert.Equal(new string[] { "RAD-200" }, App.Dismissing(delegate { App.Call(main, "OnAbout", null, EventArgs.Empty); }));
 			App.Get<ToolStripMenuItem>(main, "ToolbarToolStripMenuItem").PerformClick();

@@ -11,7 +11,7 @@ public class PrintTests
 	[Fact]
 	public void PreviewGivesThePagesTheChannelsCallFor()
 	{
-		using (MainForm2 main = App.Start(2, 0))
+		using (MainForm main = App.Start(2, 0))
 		{
 			SensorData.Readings[0, 0] = 146.52m;
 			SensorData.Readings[0, 47] = 150m;
@@ -37,7 +37,7 @@ public class PrintTests
 	{
 		DirectoryInfo folder = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
 		DateTime start = DateTime.Now.AddSeconds(-1);
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			SensorData.Readings[0, 0] = 146.52m;
 			Assert.Empty(App.Dismissing(new TablePrinter().PrintReport));

@@ -14,7 +14,7 @@ public class RadioTests
 	// Runs the read or write dialog as CPU > Read and Write do, until it ends; gives back its message.
 	private static string Transfer(bool read)
 	{
-		using (MainForm4 form = new MainForm4(read))
+		using (ReadWriteForm form = new ReadWriteForm(read))
 		{
 			form.Show();
 			Button close = App.Get<Button>(form, "closeButton");
@@ -30,7 +30,7 @@ public class RadioTests
 	[Fact]
 	public void PortChangeListsTheRadiosPortAndChoosesIt()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			ToolStripMenuItem port = App.Get<ToolStripMenuItem>(main, "PortChangeToolStripMenuItem").DropDownItems.OfType<ToolStripMenuItem>().Single(item => item.Text == RadioTests.RadioPort);
 			port.PerformClick();
@@ -45,7 +45,7 @@ public class RadioTests
 	[Fact]
 	public void WriteThenReadGivesBackTheChannelsAndOptions()
 	{
-		using (MainForm2 main = App.Start(1, 0))
+		using (MainForm main = App.Start(1, 0))
 		{
 			SensorData.Note = RadioTests.RadioPort;
 			SensorData.Readings[0, 0] = 146.52m;
@@ -76,7 +76,7 @@ public class RadioTests
 		string quiet = Path.Combine(Path.GetTempPath(), "quiet-port");
 		File.Delete(quiet);
 		File.Delete(quiet + "-end");
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		using (Process line = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + quiet + " pty,raw,echo=0,link=" + quiet + "-end") { UseShellExecute = false }))
 		{
 			for (int i = 0; i < 100 && !(File.Exists(quiet) && File.Exists(quiet + "-end")); i++)

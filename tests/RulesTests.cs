@@ -125,7 +125,7 @@ public class RulesTests
 		Assert.Equal(0, SensorData.Mode);
 	}
 
-	private static byte[] Body(MainForm2 main, int model, int band)
+	private static byte[] Body(MainForm main, int model, int band)
 	{
 		string file = App.TempFile();
 		App.Use(model, band);
@@ -136,7 +136,7 @@ public class RulesTests
 		return bytes.Take(bytes.Length - 8).ToArray();
 	}
 
-	private static string Open(MainForm2 main, byte[] body, byte[] trailer)
+	private static string Open(MainForm main, byte[] body, byte[] trailer)
 	{
 		string file = App.TempFile();
 		File.WriteAllBytes(file, body.Concat(trailer).ToArray());
@@ -154,7 +154,7 @@ public class RulesTests
 	[Fact]
 	public void OpenReadsTheThreeTrailerFormsAndTheLegacyCodes()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			byte[] body = RulesTests.Body(main, 1, 1);
 			Assert.Equal("", RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD210", 6, "U")));
@@ -174,7 +174,7 @@ public class RulesTests
 	[Fact]
 	public void OpenRefusesAnUnknownModelOrBandOrABadChecksum()
 	{
-		using (MainForm2 main = App.Start())
+		using (MainForm main = App.Start())
 		{
 			byte[] body = RulesTests.Body(main, 0, 0);
 			Assert.Equal(SlotMap.Slots[12][9], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD999", 6, "V")));

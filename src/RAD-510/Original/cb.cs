@@ -15,7 +15,7 @@ internal sealed class SensorData
 
 	public static Product Layout;
 
-	public static PriceBand Session;
+	public static FrequencyBand Session;
 
 	public static int Mode;
 

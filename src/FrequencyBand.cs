@@ -1,7 +1,7 @@
 using System;
 
 // One frequency band of a model.
-internal sealed class PriceBand
+internal sealed class FrequencyBand
 {
 	private const decimal Step = 0.00625m;
 
@@ -11,7 +11,7 @@ internal sealed class PriceBand
 
 	private decimal high;
 
-	public PriceBand(string name, decimal low, decimal high)
+	public FrequencyBand(string name, decimal low, decimal high)
 	{
 		this.name = name;
 		this.low = low;

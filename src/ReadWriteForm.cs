@@ -5,14 +5,14 @@ using System.Threading;
 using System.Windows.Forms;
 
 // CPU > Read and Write: moves the channel data between the program and the radio.
-public sealed class MainForm4 : Form
+public sealed class ReadWriteForm : Form
 {
 	private bool read;
 	private ProgressBar progressBar;
 	private Label statusLabel;
 	private Button closeButton;
 
-	public MainForm4(bool read)
+	public ReadWriteForm(bool read)
 	{
 		this.read = read;
 		this.InitializeComponent();
@@ -48,12 +48,12 @@ public sealed class MainForm4 : Form
 		this.Controls.Add(this.progressBar);
 		this.Controls.Add(this.statusLabel);
 		this.Controls.Add(this.closeButton);
-		this.Name = "MainForm4";
-		this.Shown += new EventHandler(this.MainForm4_Shown);
+		this.Name = "ReadWriteForm";
+		this.Shown += new EventHandler(this.ReadWriteForm_Shown);
 		this.ResumeLayout(false);
 	}
 
-	private void MainForm4_Shown(object sender, EventArgs e)
+	private void ReadWriteForm_Shown(object sender, EventArgs e)
 	{
 		Thread worker = new Thread(new ThreadStart(this.Run));
 		worker.IsBackground = true;

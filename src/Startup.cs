@@ -2,9 +2,9 @@ using Anonym.Register;
 using Jo.App.Properties;
 using System.Windows.Forms;
 
-internal static class Program2
+internal static class Startup
 {
-	public static void Main()
+	public static void Run()
 	{
 		Application.EnableVisualStyles();
 		RegisterServer.Language = Settings.Default.Language;
@@ -13,6 +13,6 @@ internal static class Program2
 			MessageBox.Show("The language file could not be read.", Application.ProductName);
 			return;
 		}
-		Application.Run(new MainForm2());
+		Application.Run(new MainForm());
 	}
 }

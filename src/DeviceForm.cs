@@ -1,0 +1,8 @@
+// CPU > Device: the selected model and band.
+public sealed class DeviceForm : AboutBox
+{
+	public DeviceForm() : base(SlotMap.Slots[1][1] + ": " + SensorData.Layout.GetName() + "\n" + SlotMap.Slots[1][2] + ": " + SensorData.Session.ToString())
+	{
+		this.Name = "DeviceForm";
+	}
+}
