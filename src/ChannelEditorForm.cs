@@ -84,12 +84,12 @@ public sealed partial class ChannelEditorForm : Form
 
     private void setControlStyle()
     {
-        for (int i = 0; i < SensorData.Layout.ChannelCount(); i++)
+        for (int i = 0; i < SensorData.Model.ChannelCount(); i++)
         {
-            string str = SensorData.Labels[0, i];
+            string str = SensorData.Tones[0, i];
             str = ToneCodes.NormalizeFrequency(str);
             ToneCodes.AddCode(str);
-            str = SensorData.Labels[1, i];
+            str = SensorData.Tones[1, i];
             str = ToneCodes.NormalizeFrequency(str);
             ToneCodes.AddCode(str);
         }
@@ -103,7 +103,7 @@ public sealed partial class ChannelEditorForm : Form
         CTCSSendFreq.Items.Add(ToneCodes.DefaultValue);
         CTCSSendFreq.Items.AddRange(Settings.Default.CTCS.ToArray());
         CTCSSendFreq.Items.AddRange(Settings.Default.DCS.ToArray());
-        if (SensorData.Layout.GetModel().SupportsIdcs() == true)
+        if (SensorData.Model.GetChannelLayout().SupportsIdcs() == true)
         {
             CTCSDemodFreq.Items.AddRange(Settings.Default.IDCS.ToArray());
             CTCSSendFreq.Items.AddRange(Settings.Default.IDCS.ToArray());
@@ -121,23 +121,23 @@ public sealed partial class ChannelEditorForm : Form
         {
             if (IsHandleCreated == true)
             {
-                ChanName.Visible = SensorData.Layout.GetModel().ShowRxFrequency();
-                CHFreq.Visible = SensorData.Layout.GetModel().ShowTxFrequency();
-                CTCSDemodFreq.Visible = SensorData.Layout.GetModel().ShowRxTone();
-                CTCSSendFreq.Visible = SensorData.Layout.GetModel().ShowTxTone();
-                TxPower.Visible = SensorData.Layout.GetModel().ShowTxPower();
-                Bandwidth.Visible = SensorData.Layout.GetModel().ShowBandwidth();
-                Scan.Visible = SensorData.Layout.GetModel().ShowScan();
-                PTT.Visible = SensorData.Layout.GetModel().ShowPtt();
-                Talkaround.Visible = SensorData.Layout.GetModel().ShowTalkaround();
+                ChanName.Visible = SensorData.Model.GetChannelLayout().HasRxFrequency();
+                CHFreq.Visible = SensorData.Model.GetChannelLayout().HasTxFrequency();
+                CTCSDemodFreq.Visible = SensorData.Model.GetChannelLayout().HasRxTone();
+                CTCSSendFreq.Visible = SensorData.Model.GetChannelLayout().HasTxTone();
+                TxPower.Visible = SensorData.Model.GetChannelLayout().HasTxPower();
+                Bandwidth.Visible = SensorData.Model.GetChannelLayout().HasBandwidth();
+                Scan.Visible = SensorData.Model.GetChannelLayout().HasScan();
+                PTT.Visible = SensorData.Model.GetChannelLayout().HasPttId();
+                Talkaround.Visible = SensorData.Model.GetChannelLayout().HasTalkaround();
 
-                if (SensorData.Layout.ChannelCount() % ChanPerPage == 0)
+                if (SensorData.Model.ChannelCount() % ChanPerPage == 0)
                 {
-                    totalPages = SensorData.Layout.ChannelCount() / ChanPerPage;
+                    totalPages = SensorData.Model.ChannelCount() / ChanPerPage;
                 }
                 else
                 {
-                    totalPages = SensorData.Layout.ChannelCount() / ChanPerPage + 1;
+                    totalPages = SensorData.Model.ChannelCount() / ChanPerPage + 1;
                 }
 
                 pagenumericUpDown1.Minimum = (decimal)1;
@@ -211,15 +211,15 @@ public sealed partial class ChannelEditorForm : Form
 
             int startLine = ChanPerPage * (page - 1) + 1;
             int endLine;
-            if ((ChanPerPage * page) <= SensorData.Layout.ChannelCount())
+            if ((ChanPerPage * page) <= SensorData.Model.ChannelCount())
             {
                 endLine = ChanPerPage * page;
                 dataGridView1.RowCount = ChanPerPage;
             }
             else
             {
-                endLine = SensorData.Layout.ChannelCount();
-                dataGridView1.RowCount = SensorData.Layout.ChannelCount() - ChanPerPage * (page - 1);
+                endLine = SensorData.Model.ChannelCount();
+                dataGridView1.RowCount = SensorData.Model.ChannelCount() - ChanPerPage * (page - 1);
             }
 
             try
@@ -238,15 +238,15 @@ public sealed partial class ChannelEditorForm : Form
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["ChanName"]);
                     if (index > 0)
                     {
-                        if (!SensorData.Session.IsValidFrequency(SensorData.Readings[0, channel]) && SensorData.Readings[0, channel] > 0)
+                        if (!SensorData.Band.IsValidFrequency(SensorData.Frequencies[0, channel]) && SensorData.Frequencies[0, channel] > 0)
                         {
-                            SensorData.Readings[0, channel] = 0;
+                            SensorData.Frequencies[0, channel] = 0;
                             earma = true;
                         }
 
-                        if (SensorData.Readings[0, channel] > 0)
+                        if (SensorData.Frequencies[0, channel] > 0)
                         {
-                            dataGridView1.Rows[i].Cells[index].Value = SensorData.Readings[0, channel].ToString("0.00000");
+                            dataGridView1.Rows[i].Cells[index].Value = SensorData.Frequencies[0, channel].ToString("0.00000");
 
                             for (column = index + 1; column < dataGridView1.ColumnCount; column++)
                             {
@@ -271,14 +271,14 @@ public sealed partial class ChannelEditorForm : Form
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["ChanFreg"]);
                     if (index > 0)
                     {
-                        if (!SensorData.Session.IsValidFrequency(SensorData.Readings[1, channel]) && SensorData.Readings[1, channel] > 0)
+                        if (!SensorData.Band.IsValidFrequency(SensorData.Frequencies[1, channel]) && SensorData.Frequencies[1, channel] > 0)
                         {
-                            SensorData.Readings[1, channel] = 0;
+                            SensorData.Frequencies[1, channel] = 0;
                             earma = true;
                         }
-                        if (SensorData.Readings[1, channel] > 0)
+                        if (SensorData.Frequencies[1, channel] > 0)
                         {
-                            dataGridView1.Rows[i].Cells[index].Value = SensorData.Readings[1, channel].ToString("0.00000");
+                            dataGridView1.Rows[i].Cells[index].Value = SensorData.Frequencies[1, channel].ToString("0.00000");
                         }
                         else
                         {
@@ -289,28 +289,28 @@ public sealed partial class ChannelEditorForm : Form
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["RxCTCSDCS"]);
                     if (index > 0)
                     {
-                        if (string.IsNullOrEmpty(SensorData.Labels[0, channel]))
+                        if (string.IsNullOrEmpty(SensorData.Tones[0, channel]))
                         {
                             dataGridView1.Rows[i].Cells[index].Value = ToneCodes.DefaultValue;
                         }
                         else
                         {
-                            dataGridView1.Rows[i].Cells[index].Value = SensorData.Labels[0, channel];
+                            dataGridView1.Rows[i].Cells[index].Value = SensorData.Tones[0, channel];
                         }
                     }
 
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["TxCTCSDCS"]);
                     if (index > 0)
                     {
-                        if (SensorData.Readings[1, channel] > 0)
+                        if (SensorData.Frequencies[1, channel] > 0)
                         {
-                            if (string.IsNullOrEmpty(SensorData.Labels[1, channel]))
+                            if (string.IsNullOrEmpty(SensorData.Tones[1, channel]))
                             {
                                 dataGridView1.Rows[i].Cells[index].Value = ToneCodes.DefaultValue;
                             }
                             else
                             {
-                                dataGridView1.Rows[i].Cells[index].Value = SensorData.Labels[1, channel];
+                                dataGridView1.Rows[i].Cells[index].Value = SensorData.Tones[1, channel];
                             }
                             dataGridView1.Rows[i].Cells[index].ReadOnly = false;
                             dataGridView1.Rows[i].Cells[index].Style.BackColor = Color.White;
@@ -326,56 +326,56 @@ public sealed partial class ChannelEditorForm : Form
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["TxPower"]);
                     if (index > 0)
                     {
-                        if (SensorData.Alarms[channel] > 1)
+                        if (SensorData.TxPowers[channel] > 1)
                         {
-                            SensorData.Alarms[channel] = 1;
+                            SensorData.TxPowers[channel] = 1;
                             earma = true;
                         }
-                        dataGridView1.Rows[i].Cells[index].Value = TxPower.Items[SensorData.Alarms[channel]];
+                        dataGridView1.Rows[i].Cells[index].Value = TxPower.Items[SensorData.TxPowers[channel]];
                     }
 
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["Bandwidth"]);
                     if (index > 0)
                     {
-                        if (SensorData.Warnings[channel] > 1)
+                        if (SensorData.Bandwidths[channel] > 1)
                         {
-                            SensorData.Warnings[channel] = 0;
+                            SensorData.Bandwidths[channel] = 0;
                             earma = true;
                         }
-                        dataGridView1.Rows[i].Cells[index].Value = Bandwidth.Items[SensorData.Warnings[channel]];
+                        dataGridView1.Rows[i].Cells[index].Value = Bandwidth.Items[SensorData.Bandwidths[channel]];
                     }
 
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["Scan"]);
                     if (index > 0)
                     {
-                        if (SensorData.Faults[channel] > 1)
+                        if (SensorData.Scans[channel] > 1)
                         {
-                            SensorData.Faults[channel] = 0;
+                            SensorData.Scans[channel] = 0;
                             earma = true;
                         }
-                        dataGridView1.Rows[i].Cells[index].Value = Scan.Items[SensorData.Faults[channel]];
+                        dataGridView1.Rows[i].Cells[index].Value = Scan.Items[SensorData.Scans[channel]];
                     }
 
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["PTT"]);
                     if (index > 0)
                     {
-                        if (SensorData.Errors[channel] > 1)
+                        if (SensorData.PttIds[channel] > 1)
                         {
-                            SensorData.Errors[channel] = 0;
+                            SensorData.PttIds[channel] = 0;
                             earma = true;
                         }
-                        dataGridView1.Rows[i].Cells[index].Value = PTT.Items[SensorData.Errors[channel]];
+                        dataGridView1.Rows[i].Cells[index].Value = PTT.Items[SensorData.PttIds[channel]];
                     }
 
                     index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["DisTalkAround"]);
                     if (index > 0)
                     {
-                        if (SensorData.Codes[channel] > 2)
+                        if (SensorData.Talkarounds[channel] > 2)
                         {
-                            SensorData.Codes[channel] = 0;
+                            SensorData.Talkarounds[channel] = 0;
                             earma = true;
                         }
-                        dataGridView1.Rows[i].Cells[index].Value = Talkaround.Items[SensorData.Codes[channel]];
+                        dataGridView1.Rows[i].Cells[index].Value = Talkaround.Items[SensorData.Talkarounds[channel]];
                     }
                 }
 
@@ -606,7 +606,7 @@ public sealed partial class ChannelEditorForm : Form
             }
             else if (ColumnName == "RxCTCSDCS" || ColumnName == "TxCTCSDCS")
             {
-                return ((e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9) && ((e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) && (e.KeyCode != Keys.Decimal && e.KeyCode != Keys.OemPeriod && e.KeyCode != Keys.D && e.KeyCode != Keys.N && (!SensorData.Layout.GetModel().SupportsIdcs() || e.KeyCode != Keys.I)))) || base.ProcessCmdKey(ref msg, keyData);
+                return ((e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9) && ((e.KeyCode < Keys.D0 || e.KeyCode > Keys.D9) && (e.KeyCode != Keys.Decimal && e.KeyCode != Keys.OemPeriod && e.KeyCode != Keys.D && e.KeyCode != Keys.N && (!SensorData.Model.GetChannelLayout().SupportsIdcs() || e.KeyCode != Keys.I)))) || base.ProcessCmdKey(ref msg, keyData);
             }
             else
             {
@@ -636,7 +636,7 @@ public sealed partial class ChannelEditorForm : Form
         {
             return string.Empty;
         }
-        value = SensorData.Session.RoundFrequency(value);
+        value = SensorData.Band.RoundFrequency(value);
         return value.ToString("0.00000");
     }
 
@@ -650,9 +650,9 @@ public sealed partial class ChannelEditorForm : Form
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["ChanName"]);
             if (index > 0)
             {
-                if (SensorData.Readings[0, pageint] > 0)
+                if (SensorData.Frequencies[0, pageint] > 0)
                 {
-                    dataGridView1.Rows[no].Cells[index].Value = SensorData.Readings[0, pageint].ToString("0.00000");
+                    dataGridView1.Rows[no].Cells[index].Value = SensorData.Frequencies[0, pageint].ToString("0.00000");
                     for (int column = index + 1; column < dataGridView1.ColumnCount; column++)
                     {
                         dataGridView1.Rows[no].Cells[column].ReadOnly = false;
@@ -676,9 +676,9 @@ public sealed partial class ChannelEditorForm : Form
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["ChanFreg"]);
             if (index > 0)
             {
-                if (SensorData.Readings[1, pageint] > 0)
+                if (SensorData.Frequencies[1, pageint] > 0)
                 {
-                    dataGridView1.Rows[no].Cells[index].Value = SensorData.Readings[1, pageint].ToString("0.00000");
+                    dataGridView1.Rows[no].Cells[index].Value = SensorData.Frequencies[1, pageint].ToString("0.00000");
                 }
                 else
                 {
@@ -689,30 +689,30 @@ public sealed partial class ChannelEditorForm : Form
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["RxCTCSDCS"]);
             if (index > 0)
             {
-                if (string.IsNullOrEmpty(SensorData.Labels[0, pageint]))
+                if (string.IsNullOrEmpty(SensorData.Tones[0, pageint]))
                 {
                     dataGridView1.Rows[no].Cells[index].Value = ToneCodes.DefaultValue;
                 }
                 else
                 {
-                    dataGridView1.Rows[no].Cells[index].Value = SensorData.Labels[0, pageint];
+                    dataGridView1.Rows[no].Cells[index].Value = SensorData.Tones[0, pageint];
                 }
             }
 
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["TxCTCSDCS"]);
             if (index > 0)
             {
-                if (SensorData.Readings[1, pageint] > 0)
+                if (SensorData.Frequencies[1, pageint] > 0)
                 {
                     dataGridView1.Rows[no].Cells[index].ReadOnly = false;
                     dataGridView1.Rows[no].Cells[index].Style.BackColor = Color.White;
-                    if (string.IsNullOrEmpty(SensorData.Labels[1, pageint]))
+                    if (string.IsNullOrEmpty(SensorData.Tones[1, pageint]))
                     {
                         dataGridView1.Rows[no].Cells[index].Value = ToneCodes.DefaultValue;
                     }
                     else
                     {
-                        dataGridView1.Rows[no].Cells[index].Value = SensorData.Labels[1, pageint];
+                        dataGridView1.Rows[no].Cells[index].Value = SensorData.Tones[1, pageint];
                     }
                 }
                 else
@@ -726,27 +726,27 @@ public sealed partial class ChannelEditorForm : Form
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["TxPower"]);
             if (index > 0)
             {
-                dataGridView1.Rows[no].Cells[index].Value = TxPower.Items[SensorData.Alarms[pageint]];
+                dataGridView1.Rows[no].Cells[index].Value = TxPower.Items[SensorData.TxPowers[pageint]];
             }
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["Bandwidth"]);
             if (index > 0)
             {
-                dataGridView1.Rows[no].Cells[index].Value = Bandwidth.Items[SensorData.Warnings[pageint]];
+                dataGridView1.Rows[no].Cells[index].Value = Bandwidth.Items[SensorData.Bandwidths[pageint]];
             }
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["Scan"]);
             if (index > 0)
             {
-                dataGridView1.Rows[no].Cells[index].Value = Scan.Items[SensorData.Faults[pageint]];
+                dataGridView1.Rows[no].Cells[index].Value = Scan.Items[SensorData.Scans[pageint]];
             }
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["PTT"]);
             if (index > 0)
             {
-                dataGridView1.Rows[no].Cells[index].Value = PTT.Items[SensorData.Errors[pageint]];
+                dataGridView1.Rows[no].Cells[index].Value = PTT.Items[SensorData.PttIds[pageint]];
             }
             index = dataGridView1.Columns.IndexOf(dataGridView1.Columns["DisTalkAround"]);
             if (index > 0)
             {
-                dataGridView1.Rows[no].Cells[index].Value = Talkaround.Items[SensorData.Codes[pageint]];
+                dataGridView1.Rows[no].Cells[index].Value = Talkaround.Items[SensorData.Talkarounds[pageint]];
             }
         }
         catch
@@ -890,11 +890,11 @@ public sealed partial class ChannelEditorForm : Form
                                 {
                                     if (!string.IsNullOrEmpty(newValue))
                                     {
-                                        SensorData.Readings[0, getint] = decimal.Parse(newValue);
+                                        SensorData.Frequencies[0, getint] = decimal.Parse(newValue);
                                     }
                                     else
                                     {
-                                        SensorData.Readings[0, getint] = 0;
+                                        SensorData.Frequencies[0, getint] = 0;
                                     }
                                     if (string.IsNullOrEmpty(oldValue) != string.IsNullOrEmpty(newValue))
                                     {
@@ -908,11 +908,11 @@ public sealed partial class ChannelEditorForm : Form
                                 {
                                     if (!string.IsNullOrEmpty(newValue))
                                     {
-                                        SensorData.Readings[1, getint] = decimal.Parse(newValue);
+                                        SensorData.Frequencies[1, getint] = decimal.Parse(newValue);
                                     }
                                     else
                                     {
-                                        SensorData.Readings[1, getint] = 0;
+                                        SensorData.Frequencies[1, getint] = 0;
                                     }
                                     if (string.IsNullOrEmpty(oldValue) != string.IsNullOrEmpty(newValue))
                                     {
@@ -924,19 +924,19 @@ public sealed partial class ChannelEditorForm : Form
                                                 version[txIndex, e.RowIndex].ReadOnly = true;
                                                 version[txIndex, e.RowIndex].Style.BackColor = BackColor;
                                                 version[txIndex, e.RowIndex].Value = string.Empty;
-                                                SensorData.Labels[1, getint] = null;
+                                                SensorData.Tones[1, getint] = null;
                                             }
                                             else
                                             {
                                                 version[txIndex, e.RowIndex].ReadOnly = false;
                                                 version[txIndex, e.RowIndex].Style.BackColor = Color.White;
-                                                if (string.IsNullOrEmpty(SensorData.Labels[1, getint]))
+                                                if (string.IsNullOrEmpty(SensorData.Tones[1, getint]))
                                                 {
                                                     version[txIndex, e.RowIndex].Value = ToneCodes.DefaultValue;
                                                 }
                                                 else
                                                 {
-                                                    version[txIndex, e.RowIndex].Value = SensorData.Labels[1, getint];
+                                                    version[txIndex, e.RowIndex].Value = SensorData.Tones[1, getint];
                                                 }
                                             }
                                         }
@@ -949,11 +949,11 @@ public sealed partial class ChannelEditorForm : Form
                                 {
                                     if (!string.IsNullOrEmpty(newValue))
                                     {
-                                        SensorData.Labels[0, getint] = newValue;
+                                        SensorData.Tones[0, getint] = newValue;
                                     }
                                     else
                                     {
-                                        SensorData.Labels[0, getint] = ToneCodes.DefaultValue;
+                                        SensorData.Tones[0, getint] = ToneCodes.DefaultValue;
                                     }
                                 }
                                 break;
@@ -963,11 +963,11 @@ public sealed partial class ChannelEditorForm : Form
                                 {
                                     if (!string.IsNullOrEmpty(newValue))
                                     {
-                                        SensorData.Labels[1, getint] = newValue;
+                                        SensorData.Tones[1, getint] = newValue;
                                     }
                                     else
                                     {
-                                        SensorData.Labels[1, getint] = ToneCodes.DefaultValue;
+                                        SensorData.Tones[1, getint] = ToneCodes.DefaultValue;
                                     }
                                 }
                                 break;
@@ -975,35 +975,35 @@ public sealed partial class ChannelEditorForm : Form
                                 version[e.ColumnIndex, e.RowIndex].Value = newValue;
                                 if (oldValue != newValue)
                                 {
-                                    SensorData.Alarms[getint] = TxPower.Items.IndexOf(newValue);
+                                    SensorData.TxPowers[getint] = TxPower.Items.IndexOf(newValue);
                                 }
                                 break;
                             case 5:
                                 version[e.ColumnIndex, e.RowIndex].Value = newValue;
                                 if (oldValue != newValue)
                                 {
-                                    SensorData.Warnings[getint] = Bandwidth.Items.IndexOf(newValue);
+                                    SensorData.Bandwidths[getint] = Bandwidth.Items.IndexOf(newValue);
                                 }
                                 break;
                             case 6:
                                 version[e.ColumnIndex, e.RowIndex].Value = newValue;
                                 if (oldValue != newValue)
                                 {
-                                    SensorData.Faults[getint] = Scan.Items.IndexOf(newValue);
+                                    SensorData.Scans[getint] = Scan.Items.IndexOf(newValue);
                                 }
                                 break;
                             case 7:
                                 version[e.ColumnIndex, e.RowIndex].Value = newValue;
                                 if (oldValue != newValue)
                                 {
-                                    SensorData.Errors[getint] = PTT.Items.IndexOf(newValue);
+                                    SensorData.PttIds[getint] = PTT.Items.IndexOf(newValue);
                                 }
                                 break;
                             case 8:
                                 version[e.ColumnIndex, e.RowIndex].Value = newValue;
                                 if (oldValue != newValue)
                                 {
-                                    SensorData.Codes[getint] = Talkaround.Items.IndexOf(newValue);
+                                    SensorData.Talkarounds[getint] = Talkaround.Items.IndexOf(newValue);
                                 }
                                 break;
                         }

@@ -16,198 +16,103 @@ internal sealed class ChannelLayout
 		this.places = places;
 	}
 
-	public int bce()
+	public int RxFrequencyPlace()
 	{
 		return this.places[0];
 	}
 
-	public bool bcg()
+	public bool HasRxFrequency()
 	{
-		return this.bce() >= 0;
+		return this.RxFrequencyPlace() >= 0;
 	}
 
-	public bool ShowRxFrequency()
-	{
-		return this.bcg();
-	}
-
-	public bool RT()
-	{
-		return this.bcg();
-	}
-
-	public int aoe()
+	public int TxFrequencyPlace()
 	{
 		return this.places[1];
 	}
 
-	public bool bch()
+	public bool HasTxFrequency()
 	{
-		return this.aoe() >= 0;
+		return this.TxFrequencyPlace() >= 0;
 	}
 
-	public bool ShowTxFrequency()
-	{
-		return this.bch();
-	}
-
-	public bool GP()
-	{
-		return this.bch();
-	}
-
-	public int aof()
+	public int RxTonePlace()
 	{
 		return this.places[2];
 	}
 
-	public bool bci()
+	public bool HasRxTone()
 	{
-		return this.aof() >= 0;
+		return this.RxTonePlace() >= 0;
 	}
 
-	public bool ShowRxTone()
-	{
-		return this.bci();
-	}
-
-	public bool FT()
-	{
-		return this.bci();
-	}
-
-	public int aog()
+	public int TxTonePlace()
 	{
 		return this.places[3];
 	}
 
-	public bool bcj()
+	public bool HasTxTone()
 	{
-		return this.aog() >= 0;
+		return this.TxTonePlace() >= 0;
 	}
 
-	public bool ShowTxTone()
-	{
-		return this.bcj();
-	}
-
-	public bool FA()
-	{
-		return this.bcj();
-	}
-
-	public int aoh()
+	public int TxPowerPlace()
 	{
 		return this.places[4];
 	}
 
-	public bool bck()
+	public bool HasTxPower()
 	{
-		return this.aoh() >= 0;
+		return this.TxPowerPlace() >= 0;
 	}
 
-	public bool ShowTxPower()
-	{
-		return this.bck();
-	}
-
-	public bool FDroP()
-	{
-		return this.bck();
-	}
-
-	public int aoi()
+	public int BandwidthPlace()
 	{
 		return this.places[5];
 	}
 
-	public bool bcl()
+	public bool HasBandwidth()
 	{
-		return this.aoi() >= 0;
+		return this.BandwidthPlace() >= 0;
 	}
 
-	public bool ShowBandwidth()
-	{
-		return this.bcl();
-	}
-
-	public bool Weight()
-	{
-		return this.bcl();
-	}
-
-	public int aoj()
+	public int ScanPlace()
 	{
 		return this.places[6];
 	}
 
-	public bool bcm()
+	public bool HasScan()
 	{
-		return this.aoj() >= 0;
+		return this.ScanPlace() >= 0;
 	}
 
-	public bool ShowScan()
-	{
-		return this.bcm();
-	}
-
-	public bool TabThk()
-	{
-		return this.bcm();
-	}
-
-	public int aok()
+	public int PttIdPlace()
 	{
 		return this.places[7];
 	}
 
-	public bool bcn()
+	public bool HasPttId()
 	{
-		return this.aok() >= 0;
+		return this.PttIdPlace() >= 0;
 	}
 
-	public bool ShowPtt()
-	{
-		return this.bcn();
-	}
-
-	public bool WithdrawForce()
-	{
-		return this.bcn();
-	}
-
-	public int aol()
+	public int TalkaroundPlace()
 	{
 		return this.places[8];
 	}
 
-	public bool aom()
+	public bool HasTalkaround()
 	{
-		return this.aol() >= 0;
+		return this.TalkaroundPlace() >= 0;
 	}
 
-	public bool ShowTalkaround()
-	{
-		return this.aom();
-	}
-
-	public bool SnapToBreak()
-	{
-		return this.aom();
-	}
-
-	public bool aod()
+	public bool IsPacked()
 	{
 		return this.packed;
 	}
 
-	public bool aon()
-	{
-		return this.idcs;
-	}
-
 	public bool SupportsIdcs()
 	{
-		return this.aon();
+		return this.idcs;
 	}
 }

@@ -23,11 +23,6 @@ internal sealed class FrequencyBand
 		return this.name;
 	}
 
-	public string GetTestNumber()
-	{
-		return this.GetName();
-	}
-
 	public override string ToString()
 	{
 		return this.low + "-" + this.high + "MHz";

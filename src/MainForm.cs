@@ -855,9 +855,9 @@ public sealed class MainForm : Form {
             int Counter = 0;
             do {
                 ++Counter;
-                CurrentFile = string.Concat(ApplicationDataPath, SensorData.Layout.GetName(), "(", SensorData.Session.GetName(), ")-", Counter, StringLookup.Get(-592391141));
+                CurrentFile = string.Concat(ApplicationDataPath, SensorData.Model.GetName(), "(", SensorData.Band.GetName(), ")-", Counter, StringLookup.Get(-592391141));
             } while(File.Exists(CurrentFile));
-            WriteFPGAToolStripMenu.Visible = SensorData.Layout.HasFpga();
+            WriteFPGAToolStripMenu.Visible = SensorData.Model.HasFpga();
             LoadReader();
             LoadText();
             OnChannels(null, null);
@@ -867,8 +867,8 @@ public sealed class MainForm : Form {
         Text = string.Concat(Path.GetFileNameWithoutExtension(CurrentFile), " - ", Welcome);
     }
     void LoadReader() {
-        ModelStatusLabel.Text = SensorData.Layout.GetName();
-        LimitsStatusLabel.Text = SensorData.Session.ToString();
+        ModelStatusLabel.Text = SensorData.Model.GetName();
+        LimitsStatusLabel.Text = SensorData.Band.ToString();
     }
     void CloseForms() {
         foreach(Form Item in MdiChildren) Item.Close();
@@ -876,7 +876,7 @@ public sealed class MainForm : Form {
     }
     void RunApp() {
         try {
-            SensorData.NotifyStopped();
+            SensorData.Reset();
             SensorData.NotifyReady();
         } catch(Exception Error) {
             MessageBox.Show(this, Error.Message);
@@ -892,19 +892,19 @@ public sealed class MainForm : Form {
                 byte[] Buffer = new byte[Step];
                 Serializer.Read(Buffer, 0, Step);
                 CheckPassword(Buffer, ref Data, ref Temp);
-                SensorData.Layout = ProductCatalog.FindByCode(Data);
-                if(SensorData.Layout == null) {
-                    SensorData.Layout = ProductCatalog.GetProducts()[0];
-                    SensorData.Session = SensorData.Layout.GetItems()[0];
+                SensorData.Model = ProductCatalog.FindByCode(Data);
+                if(SensorData.Model == null) {
+                    SensorData.Model = ProductCatalog.GetProducts()[0];
+                    SensorData.Band = SensorData.Model.GetBands()[0];
                     throw new Exception(SlotMap.Slots[12][9]);
                 }
-                SensorData.Session = SensorData.Layout.GetItem(Temp);
-                if(SensorData.Session == null) {
-                    SensorData.Session = SensorData.Layout.GetItems()[0];
+                SensorData.Band = SensorData.Model.GetBand(Temp);
+                if(SensorData.Band == null) {
+                    SensorData.Band = SensorData.Model.GetBands()[0];
                     throw new Exception(SlotMap.Slots[12][10]);
                 }
                 Serializer.Position = 0;
-                SensorData.NotifyStopped();
+                SensorData.Reset();
                 CloseForms();
                 for(int I = 0; I < SensorData.Frames.Length; ++I) {
                     SensorData.Frames[I] = new byte[16];
@@ -968,8 +968,8 @@ public sealed class MainForm : Form {
     }
     void Serialize() {
         byte[] Buffer = new byte[8];
-        string Data = SensorData.Session.GetName();
-        string Temp = SensorData.Layout.GetCode();
+        string Data = SensorData.Band.GetName();
+        string Temp = SensorData.Model.GetCode();
         Builder.BuildFrames();
         for(int J = 0; J < 8; ++J) {
             if(J < 6) {
@@ -992,12 +992,12 @@ public sealed class MainForm : Form {
         }
         Serializer.Write(Buffer, 0, 8);
         Serializer.Close();
-        SensorData.Enabled = true;
+        SensorData.Saved = true;
     }
     void PreSaveAs() {
         SaveFileDialog SaveAsDialog = new SaveFileDialog();
         SaveAsDialog.InitialDirectory = ApplicationDataPath;
-        SaveAsDialog.FileName = string.Concat(SensorData.Layout.GetName(), "(", SensorData.Session.GetName(), ")");
+        SaveAsDialog.FileName = string.Concat(SensorData.Model.GetName(), "(", SensorData.Band.GetName(), ")");
         SaveAsDialog.Filter = StringLookup.Get(-592391056);
         SaveAsDialog.ValidateNames = true;
         SaveAsDialog.AddExtension = true;
@@ -1014,9 +1014,9 @@ public sealed class MainForm : Form {
     }
     void OnNew(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         CloseForms();
-        if(SensorData.Enabled) {
+        if(SensorData.Saved) {
             RunApp();
             return;
         }
@@ -1024,19 +1024,19 @@ public sealed class MainForm : Form {
         case DialogResult.Yes:
             Serialize();
             RunApp();
-            SensorData.Enabled = true;
+            SensorData.Saved = true;
             break;
         case DialogResult.No:
             RunApp();
-            SensorData.Enabled = true;
+            SensorData.Saved = true;
             break;
         }
     }
     void OnOpen(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         CloseForms();
-        if(SensorData.Enabled) {
+        if(SensorData.Saved) {
             OnExport();
             return;
         }
@@ -1044,35 +1044,35 @@ public sealed class MainForm : Form {
         case DialogResult.Yes:
             Serialize();
             OnExport();
-            SensorData.Enabled = true;
+            SensorData.Saved = true;
             break;
         case DialogResult.No:
             OnExport();
-            SensorData.Enabled = true;
+            SensorData.Saved = true;
             break;
         }
     }
     void OnSave(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         CloseForms();
         Serialize();
     }
     void OnSaveAs(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         CloseForms();
         PreSaveAs();
     }
     void OnPrint(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         TablePrinter Printer = new TablePrinter();
         Printer.PrintReport();
     }
     void OnPrintPreview(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         TablePrinter Printer = new TablePrinter();
         Printer.ShowPreview();
     }
@@ -1089,12 +1089,12 @@ public sealed class MainForm : Form {
         }
     }
     void OnExit(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         Application.Exit();
     }
     void OnModelRange(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         using(ModelRangeForm RangeForm = new ModelRangeForm()) {
             RangeForm.ShowInTaskbar = false;
             RangeForm.MaximizeBox = false;
@@ -1105,7 +1105,7 @@ public sealed class MainForm : Form {
         }
     }
     void OnChannels(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         if(ChannelForm == null || ChannelForm.IsDisposed) ChannelForm = new ChannelEditorForm();
         ChannelForm.MdiParent = this;
         ChannelForm.WindowState = FormWindowState.Normal;
@@ -1114,7 +1114,7 @@ public sealed class MainForm : Form {
     }
     void OnOptions(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         if(SettingsForm == null || SettingsForm.IsDisposed) SettingsForm = new OptionsForm();
         SettingsForm.MdiParent = this;
         SettingsForm.WindowState = FormWindowState.Normal;
@@ -1123,9 +1123,9 @@ public sealed class MainForm : Form {
     }
     void OnRead(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         CloseForms();
-        if(SensorData.Enabled) {
+        if(SensorData.Saved) {
             using(ReadWriteForm ReadForm = new ReadWriteForm(true)) {
                 ReadForm.ShowInTaskbar = false;
                 ReadForm.MaximizeBox = false;
@@ -1140,18 +1140,18 @@ public sealed class MainForm : Form {
         switch(ConfirmSave()) {
         case DialogResult.Yes:
             Serialize();
-            SensorData.Enabled = true;
+            SensorData.Saved = true;
             OnRead(sender, e);
             break;
         case DialogResult.No:
-            SensorData.Enabled = true;
+            SensorData.Saved = true;
             OnRead(sender, e);
             break;
         }
     }
     void OnWrite(object sender, EventArgs e) {
         if(Confirm() == false) return;
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         CloseForms();
         using(ReadWriteForm WriteForm = new ReadWriteForm(false)) {
             WriteForm.ShowInTaskbar = false;
@@ -1181,31 +1181,31 @@ public sealed class MainForm : Form {
     void OnForms(object sender, EventArgs e) {
     }
     void OnCascade(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         foreach(Form Item in MdiChildren) Item.WindowState = FormWindowState.Normal;
         LayoutMdi(MdiLayout.Cascade);
     }
     void OnHorizontal(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         foreach(Form Item in MdiChildren) Item.WindowState = FormWindowState.Normal;
         LayoutMdi(MdiLayout.TileHorizontal);
     }
     void OnVertical(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         foreach(Form Item in MdiChildren) Item.WindowState = FormWindowState.Normal;
         LayoutMdi(MdiLayout.TileVertical);
     }
     void OnMinimize(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         foreach(Form Item in MdiChildren) Item.WindowState = FormWindowState.Minimized;
         LayoutMdi(MdiLayout.ArrangeIcons);
     }
     void OnCloseAll(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         foreach(Form Item in MdiChildren) Item.Close();
     }
     void OnAbout(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         using(AboutBox AboutForm = new AboutBox()) {
             AboutForm.ShowInTaskbar = false;
             AboutForm.MaximizeBox = false;
@@ -1220,7 +1220,7 @@ public sealed class MainForm : Form {
     void LicenseToolStripMenu_Click(object sender, EventArgs e) {
     }
     void OnTurkish(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         TurkishToolStripMenuItem.Checked = true;
         EnglishToolStripMenuItem.Checked = false;
         if(Settings.Default.Language != "TR") {
@@ -1230,7 +1230,7 @@ public sealed class MainForm : Form {
         }
     }
     void OnEnglish(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         EnglishToolStripMenuItem.Checked = true;
         TurkishToolStripMenuItem.Checked = false;
         if(Settings.Default.Language != StringLookup.Get(-592391032)) {
@@ -1246,13 +1246,13 @@ public sealed class MainForm : Form {
         CloseForms();
     }
     void Settings_PortChange(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         ToolStripMenuItem PortToolStripMenuItem = (ToolStripMenuItem)sender;
         for(int I = 0; I < PortChangeToolStripMenuItem.DropDownItems.Count; ++I) ((ToolStripMenuItem)PortChangeToolStripMenuItem.DropDownItems[I]).Checked = false;
         PortToolStripMenuItem.Checked = true;
-        SensorData.Note = PortToolStripMenuItem.Text;
-        PortStatusLabel.Text = SensorData.Note;
-        Settings.Default.Port = SensorData.Note;
+        SensorData.PortName = PortToolStripMenuItem.Text;
+        PortStatusLabel.Text = SensorData.PortName;
+        Settings.Default.Port = SensorData.PortName;
         Settings.Default.Save();
     }
     void LoadPortName() {
@@ -1273,21 +1273,21 @@ public sealed class MainForm : Form {
             }
             if(I == PortChangeToolStripMenuItem.DropDownItems.Count && PortChangeToolStripMenuItem.DropDownItems.Count > 0) {
                 ((ToolStripMenuItem)PortChangeToolStripMenuItem.DropDownItems[0]).Checked = true;
-                SensorData.Note = ((ToolStripMenuItem)PortChangeToolStripMenuItem.DropDownItems[0]).Text;
-                PortStatusLabel.Text = SensorData.Note;
-                Settings.Default.Port = SensorData.Note;
+                SensorData.PortName = ((ToolStripMenuItem)PortChangeToolStripMenuItem.DropDownItems[0]).Text;
+                PortStatusLabel.Text = SensorData.PortName;
+                Settings.Default.Port = SensorData.PortName;
                 Settings.Default.Save();
             }
         }
     }
     void OnToolStrip(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         ToolStrip.Visible = ToolbarToolStripMenuItem.Checked;
         Settings.Default.Tool = ToolbarToolStripMenuItem.Checked;
         Settings.Default.Save();
     }
     void Settings_Status(object sender, EventArgs e) {
-        SensorData.NotifyFailed();
+        SensorData.NotifyUpdate();
         StatusStrip.Visible = StatusBarToolStripMenuItem.Checked;
         Settings.Default.Status = StatusBarToolStripMenuItem.Checked;
         Settings.Default.Save();

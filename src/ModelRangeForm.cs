@@ -40,9 +40,9 @@ public sealed class ModelRangeForm : Form
 	{
 		try
 		{
-			this.modelComboBox.Text = SensorData.Layout.aow();
+			this.modelComboBox.Text = SensorData.Model.GetName();
 			this.UpdateRangeList();
-			this.rangeComboBox.Text = SensorData.Session.ToString();
+			this.rangeComboBox.Text = SensorData.Band.ToString();
 		}
 		catch
 		{
@@ -56,20 +56,20 @@ public sealed class ModelRangeForm : Form
 			return;
 		}
 		this.rangeComboBox.Items.Clear();
-		this.rangeComboBox.Items.AddRange(ProductCatalog.GetProducts()[this.modelComboBox.SelectedIndex].bct());
+		this.rangeComboBox.Items.AddRange(ProductCatalog.GetProducts()[this.modelComboBox.SelectedIndex].GetBandNames());
 		this.rangeComboBox.SelectedIndex = 0;
 	}
 	private void SaveSelection()
 	{
-		SensorData.Layout = ProductCatalog.GetProducts()[this.modelComboBox.SelectedIndex];
-		SensorData.Session = SensorData.Layout.bcq()[this.rangeComboBox.SelectedIndex];
+		SensorData.Model = ProductCatalog.GetProducts()[this.modelComboBox.SelectedIndex];
+		SensorData.Band = SensorData.Model.GetBands()[this.rangeComboBox.SelectedIndex];
 		Settings.Default.Model = this.modelComboBox.SelectedIndex;
 		Settings.Default.Range = this.rangeComboBox.SelectedIndex;
 		Settings.Default.Save();
 	}
 	private void OkButton_Click(object sender, EventArgs e)
 	{
-		if (SensorData.Layout.aow() == this.modelComboBox.Text && object.ReferenceEquals(SensorData.Session, SensorData.Layout.bcq()[this.rangeComboBox.SelectedIndex]))
+		if (SensorData.Model.GetName() == this.modelComboBox.Text && object.ReferenceEquals(SensorData.Band, SensorData.Model.GetBands()[this.rangeComboBox.SelectedIndex]))
 		{
 			base.DialogResult = DialogResult.Cancel;
 			this.Close();

@@ -324,21 +324,21 @@ public sealed class OptionsForm : Form {
         okButton.Text = SlotMap.Slots[11][0];
         errorMessage = SlotMap.Slots[12][1];
 
-        size2Label.Visible = size2Label.Enabled = SensorData.Layout.GetOptions().ShowSize2();
-        size2Combo.Visible = size2Combo.Enabled = SensorData.Layout.GetOptions().ShowSize2();
-        if (SensorData.Layout.GetOptions().ShowSize2()) {
+        size2Label.Visible = size2Label.Enabled = SensorData.Model.GetOptionsLayout().HasSquelch();
+        size2Combo.Visible = size2Combo.Enabled = SensorData.Model.GetOptionsLayout().HasSquelch();
+        if (SensorData.Model.GetOptionsLayout().HasSquelch()) {
             size2Label.Text = SlotMap.Slots[4][1];
         }
 
-        trailingLinesLabel.Visible = trailingLinesLabel.Enabled = SensorData.Layout.GetOptions().ShowTrailingLines();
-        trailingLinesCombo.Visible = trailingLinesCombo.Enabled = SensorData.Layout.GetOptions().ShowTrailingLines();
-        if (SensorData.Layout.GetOptions().ShowTrailingLines()) {
+        trailingLinesLabel.Visible = trailingLinesLabel.Enabled = SensorData.Model.GetOptionsLayout().HasVox();
+        trailingLinesCombo.Visible = trailingLinesCombo.Enabled = SensorData.Model.GetOptionsLayout().HasVox();
+        if (SensorData.Model.GetOptionsLayout().HasVox()) {
             trailingLinesLabel.Text = SlotMap.Slots[4][2];
         }
 
-        longSetNoLabel.Visible = longSetNoLabel.Enabled = SensorData.Layout.GetOptions().ShowLongSetNo();
-        longSetNoCombo.Visible = longSetNoCombo.Enabled = SensorData.Layout.GetOptions().ShowLongSetNo();
-        if (SensorData.Layout.GetOptions().ShowLongSetNo()) {
+        longSetNoLabel.Visible = longSetNoLabel.Enabled = SensorData.Model.GetOptionsLayout().HasBatterySave();
+        longSetNoCombo.Visible = longSetNoCombo.Enabled = SensorData.Model.GetOptionsLayout().HasBatterySave();
+        if (SensorData.Model.GetOptionsLayout().HasBatterySave()) {
             longSetNoItems = new List<NamedItem> {
                 new NamedItem(0, SlotMap.Slots[4][8]),
                 new NamedItem(2, SlotMap.Slots[4][10])
@@ -350,28 +350,28 @@ public sealed class OptionsForm : Form {
             longSetNoCombo.DataSource = longSetNoItems;
         }
 
-        initialAssyLabel.Visible = initialAssyLabel.Enabled = SensorData.Layout.GetOptions().ShowInitialAssy();
-        initialAssyCombo.Visible = initialAssyCombo.Enabled = initialAssyCombo.CausesValidation = SensorData.Layout.GetOptions().ShowInitialAssy();
-        if (SensorData.Layout.GetOptions().ShowInitialAssy()) {
+        initialAssyLabel.Visible = initialAssyLabel.Enabled = SensorData.Model.GetOptionsLayout().HasTimeOutSteps();
+        initialAssyCombo.Visible = initialAssyCombo.Enabled = initialAssyCombo.CausesValidation = SensorData.Model.GetOptionsLayout().HasTimeOutSteps();
+        if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps()) {
             initialAssyLabel.Text = SlotMap.Slots[4][4] + SlotMap.Slots[4][20];
         }
 
-        randomSpeedLabel.Visible = randomSpeedLabel.Enabled = SensorData.Layout.GetOptions().ShowRandomSpeed();
-        randomSpeedUpDown.Visible = randomSpeedUpDown.Enabled = randomSpeedUpDown.CausesValidation = SensorData.Layout.GetOptions().ShowRandomSpeed();
-        if (SensorData.Layout.GetOptions().ShowRandomSpeed()) {
+        randomSpeedLabel.Visible = randomSpeedLabel.Enabled = SensorData.Model.GetOptionsLayout().HasTimeOutSeconds();
+        randomSpeedUpDown.Visible = randomSpeedUpDown.Enabled = randomSpeedUpDown.CausesValidation = SensorData.Model.GetOptionsLayout().HasTimeOutSeconds();
+        if (SensorData.Model.GetOptionsLayout().HasTimeOutSeconds()) {
             randomSpeedLabel.Text = SlotMap.Slots[4][4] + SlotMap.Slots[4][21];
         }
 
-        categoryLabel.Visible = categoryLabel.Enabled = SensorData.Layout.GetOptions().ShowCategory();
-        categoryCombo.Visible = categoryCombo.Enabled = SensorData.Layout.GetOptions().ShowCategory();
-        if (SensorData.Layout.GetOptions().ShowCategory()) {
+        categoryLabel.Visible = categoryLabel.Enabled = SensorData.Model.GetOptionsLayout().HasVoicePrompt();
+        categoryCombo.Visible = categoryCombo.Enabled = SensorData.Model.GetOptionsLayout().HasVoicePrompt();
+        if (SensorData.Model.GetOptionsLayout().HasVoicePrompt()) {
             categoryLabel.Text = SlotMap.Slots[4][11];
             categoryCombo.Items.AddRange(new[] { SlotMap.Slots[4][12], SlotMap.Slots[4][13], SlotMap.Slots[4][14] });
         }
 
-        sameIdNoUseLabel.Visible = sameIdNoUseLabel.Enabled = SensorData.Layout.GetOptions().ShowSameIdNoUse();
-        sameIdNoUseCombo.Visible = sameIdNoUseCombo.Enabled = SensorData.Layout.GetOptions().ShowSameIdNoUse();
-        if (SensorData.Layout.GetOptions().ShowSameIdNoUse()) {
+        sameIdNoUseLabel.Visible = sameIdNoUseLabel.Enabled = SensorData.Model.GetOptionsLayout().HasScanMode();
+        sameIdNoUseCombo.Visible = sameIdNoUseCombo.Enabled = SensorData.Model.GetOptionsLayout().HasScanMode();
+        if (SensorData.Model.GetOptionsLayout().HasScanMode()) {
             sameIdNoUseLabel.Text = SlotMap.Slots[4][15];
             sameIdNoUseCombo.Items.AddRange(new[] { SlotMap.Slots[4][16], SlotMap.Slots[4][17], SlotMap.Slots[4][18], SlotMap.Slots[4][19] });
         }
@@ -379,16 +379,16 @@ public sealed class OptionsForm : Form {
 
     private void LoadValues() {
         try {
-            if (SensorData.Layout.GetOptions().ShowSize2()) {
-                size2Combo.SelectedIndex = SensorData.Status;
+            if (SensorData.Model.GetOptionsLayout().HasSquelch()) {
+                size2Combo.SelectedIndex = SensorData.Squelch;
             }
 
-            if (SensorData.Layout.GetOptions().ShowTrailingLines()) {
-                trailingLinesCombo.SelectedIndex = SensorData.Mode;
+            if (SensorData.Model.GetOptionsLayout().HasVox()) {
+                trailingLinesCombo.SelectedIndex = SensorData.Vox;
             }
 
-            if (SensorData.Layout.GetOptions().ShowLongSetNo()) {
-                longSetNoCombo.SelectedValue = SensorData.GetLevel();
+            if (SensorData.Model.GetOptionsLayout().HasBatterySave()) {
+                longSetNoCombo.SelectedValue = SensorData.GetBatterySave();
                 if (longSetNoCombo.SelectedValue == null) {
                     if (longSetNoCombo.Items.Count > 0) {
                         longSetNoCombo.SelectedIndex = 0;
@@ -396,20 +396,20 @@ public sealed class OptionsForm : Form {
                 }
             }
 
-            if (SensorData.Layout.GetOptions().ShowInitialAssy()) {
-                initialAssyCombo.SelectedIndex = SensorData.Temperature;
+            if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps()) {
+                initialAssyCombo.SelectedIndex = SensorData.TimeOut;
             }
 
-            if (SensorData.Layout.GetOptions().ShowRandomSpeed()) {
-                randomSpeedUpDown.Value = SensorData.Temperature;
+            if (SensorData.Model.GetOptionsLayout().HasTimeOutSeconds()) {
+                randomSpeedUpDown.Value = SensorData.TimeOut;
             }
 
-            if (SensorData.Layout.GetOptions().ShowCategory()) {
-                categoryCombo.SelectedIndex = SensorData.Humidity;
+            if (SensorData.Model.GetOptionsLayout().HasVoicePrompt()) {
+                categoryCombo.SelectedIndex = SensorData.VoicePrompt;
             }
 
-            if (SensorData.Layout.GetOptions().ShowSameIdNoUse()) {
-                sameIdNoUseCombo.SelectedIndex = SensorData.Pressure;
+            if (SensorData.Model.GetOptionsLayout().HasScanMode()) {
+                sameIdNoUseCombo.SelectedIndex = SensorData.ScanMode;
             }
         }
         catch {
@@ -422,36 +422,36 @@ public sealed class OptionsForm : Form {
     }
 
     private void OnSize2Validated(object sender, EventArgs e) {
-        SensorData.Status = size2Combo.SelectedIndex;
+        SensorData.Squelch = size2Combo.SelectedIndex;
     }
 
     private void OnTrailingLinesValidated(object sender, EventArgs e) {
-        SensorData.Mode = trailingLinesCombo.SelectedIndex;
+        SensorData.Vox = trailingLinesCombo.SelectedIndex;
     }
 
     private void OnLongSetNoValidated(object sender, EventArgs e) {
         if (longSetNoCombo.SelectedValue is int) {
-            SensorData.SetLevel((int) longSetNoCombo.SelectedValue);
+            SensorData.SetBatterySave((int) longSetNoCombo.SelectedValue);
         }
         else {
-            SensorData.SetLevel(0);
+            SensorData.SetBatterySave(0);
         }
     }
 
     private void OnInitialAssyValidated(object sender, EventArgs e) {
-        SensorData.Temperature = initialAssyCombo.SelectedIndex;
+        SensorData.TimeOut = initialAssyCombo.SelectedIndex;
     }
 
     private void OnRandomSpeedValidated(object sender, EventArgs e) {
-        SensorData.Temperature = (int) randomSpeedUpDown.Value;
+        SensorData.TimeOut = (int) randomSpeedUpDown.Value;
     }
 
     private void OnCategoryValidated(object sender, EventArgs e) {
-        SensorData.Humidity = categoryCombo.SelectedIndex;
+        SensorData.VoicePrompt = categoryCombo.SelectedIndex;
     }
 
     private void OnSameIdNoUseValidated(object sender, EventArgs e) {
-        SensorData.Pressure = sameIdNoUseCombo.SelectedIndex;
+        SensorData.ScanMode = sameIdNoUseCombo.SelectedIndex;
     }
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {

@@ -10,128 +10,73 @@ internal sealed class OptionsLayout
 		this.places = places;
 	}
 
-	public int aph()
+	public int SquelchPlace()
 	{
 		return this.places[0];
 	}
 
-	public bool bcu()
+	public bool HasSquelch()
 	{
-		return this.aph() >= 0;
+		return this.SquelchPlace() >= 0;
 	}
 
-	public bool ShowSize2()
-	{
-		return this.bcu();
-	}
-
-	public bool GP()
-	{
-		return this.bcu();
-	}
-
-	public int api()
+	public int VoxPlace()
 	{
 		return this.places[1];
 	}
 
-	public bool bcw()
+	public bool HasVox()
 	{
-		return this.api() >= 0;
+		return this.VoxPlace() >= 0;
 	}
 
-	public bool ShowTrailingLines()
-	{
-		return this.bcw();
-	}
-
-	public bool RT()
-	{
-		return this.bcw();
-	}
-
-	public int apj()
+	public int BatterySavePlace()
 	{
 		return this.places[2];
 	}
 
-	public bool bcx()
+	public bool HasBatterySave()
 	{
-		return this.apj() >= 0;
+		return this.BatterySavePlace() >= 0;
 	}
 
-	public bool ShowLongSetNo()
-	{
-		return this.bcx();
-	}
-
-	public bool FA()
-	{
-		return this.bcx();
-	}
-
-	public int apk()
+	public int TimeOutStepsPlace()
 	{
 		return this.places[3];
 	}
 
-	public bool bcy()
+	public bool HasTimeOutSteps()
 	{
-		return this.apk() >= 0;
+		return this.TimeOutStepsPlace() >= 0;
 	}
 
-	public bool ShowInitialAssy()
-	{
-		return this.bcy();
-	}
-
-	public bool FT()
-	{
-		return this.bcy();
-	}
-
-	public int apl()
+	public int TimeOutSecondsPlace()
 	{
 		return this.places[4];
 	}
 
-	public bool bcz()
+	public bool HasTimeOutSeconds()
 	{
-		return this.apl() >= 0;
+		return this.TimeOutSecondsPlace() >= 0;
 	}
 
-	public bool ShowRandomSpeed()
-	{
-		return this.bcz();
-	}
-
-	public int apm()
+	public int VoicePromptPlace()
 	{
 		return this.places[5];
 	}
 
-	public bool bda()
+	public bool HasVoicePrompt()
 	{
-		return this.apm() >= 0;
+		return this.VoicePromptPlace() >= 0;
 	}
 
-	public bool ShowCategory()
-	{
-		return this.bda();
-	}
-
-	public int apn()
+	public int ScanModePlace()
 	{
 		return this.places[6];
 	}
 
-	public bool bdb()
+	public bool HasScanMode()
 	{
-		return this.apn() >= 0;
-	}
-
-	public bool ShowSameIdNoUse()
-	{
-		return this.bdb();
+		return this.ScanModePlace() >= 0;
 	}
 }

@@ -28,37 +28,22 @@ internal sealed class Product
 		return this.name;
 	}
 
-	public string aow()
-	{
-		return this.GetName();
-	}
-
-	public string GetLotName()
-	{
-		return this.GetName();
-	}
-
 	public string GetCode()
 	{
 		return this.code;
 	}
 
-	public FrequencyBand[] GetItems()
+	public FrequencyBand[] GetBands()
 	{
 		return this.bands;
 	}
 
-	public FrequencyBand[] bcq()
-	{
-		return this.GetItems();
-	}
-
-	public string[] bct()
+	public string[] GetBandNames()
 	{
 		return System.Array.ConvertAll(this.bands, band => band.ToString());
 	}
 
-	public FrequencyBand GetItem(string name)
+	public FrequencyBand GetBand(string name)
 	{
 		return System.Array.Find(this.bands, band => band.GetName() == name);
 	}
@@ -68,48 +53,18 @@ internal sealed class Product
 		return this.channels;
 	}
 
-	public int GetRowCount()
-	{
-		return this.ChannelCount();
-	}
-
 	public bool HasFpga()
 	{
 		return false;
 	}
 
-	public ChannelLayout GetTolerance()
+	public ChannelLayout GetChannelLayout()
 	{
 		return this.channelLayout;
 	}
 
-	public ChannelLayout GetModel()
-	{
-		return this.GetTolerance();
-	}
-
-	public ChannelLayout bcs()
-	{
-		return this.GetTolerance();
-	}
-
-	public ChannelLayout GetColumnSettings()
-	{
-		return this.GetTolerance();
-	}
-
-	public OptionsLayout GetDimensions()
+	public OptionsLayout GetOptionsLayout()
 	{
 		return this.optionsLayout;
-	}
-
-	public OptionsLayout GetOptions()
-	{
-		return this.GetDimensions();
-	}
-
-	public OptionsLayout GetHeaderSettings()
-	{
-		return this.GetDimensions();
 	}
 }

@@ -73,11 +73,11 @@ public sealed class ReadWriteForm : Form
 
 	internal string Transfer()
 	{
-		if (string.IsNullOrEmpty(SensorData.Note))
+		if (string.IsNullOrEmpty(SensorData.PortName))
 		{
 			return SlotMap.Slots[10][6];
 		}
-		SerialSettings settings = new SerialSettings(SensorData.Note);
+		SerialSettings settings = new SerialSettings(SensorData.PortName);
 		ProSerialPort port = new ProSerialPort();
 		try
 		{
@@ -141,7 +141,7 @@ public sealed class ReadWriteForm : Form
 		}
 		SensorData.Frames = frames;
 		new FrameBuilder().RefreshFrames();
-		SensorData.Enabled = false;
+		SensorData.Saved = false;
 		SensorData.NotifyReady();
 		return SlotMap.Slots[10][4];
 	}

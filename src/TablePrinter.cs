@@ -21,7 +21,7 @@ internal sealed class TablePrinter
     private List<String> header = new List<String>();
     public TablePrinter()
     {
-        printLot = SensorData.Layout.GetLotName() + "(" + SensorData.Session.GetTestNumber() + ")";
+        printLot = SensorData.Model.GetName() + "(" + SensorData.Band.GetName() + ")";
         generateHeader();
         pd_.BeginPrint += new PrintEventHandler(Begin_Print);
         pd_.PrintPage += new PrintPageEventHandler(Print_Page);
@@ -31,23 +31,23 @@ internal sealed class TablePrinter
     {
         header.Clear();
         header.Add(SlotMap.Slots[2][1]);
-        if (SensorData.Layout.GetColumnSettings().RT())
+        if (SensorData.Model.GetChannelLayout().HasRxFrequency())
             header.Add(SlotMap.Slots[2][2]);
-        if (SensorData.Layout.GetColumnSettings().GP())
+        if (SensorData.Model.GetChannelLayout().HasTxFrequency())
             header.Add(SlotMap.Slots[2][3]);
-        if (SensorData.Layout.GetColumnSettings().FT())
+        if (SensorData.Model.GetChannelLayout().HasRxTone())
             header.Add(SlotMap.Slots[2][4]);
-        if (SensorData.Layout.GetColumnSettings().FA())
+        if (SensorData.Model.GetChannelLayout().HasTxTone())
             header.Add(SlotMap.Slots[2][5]);
-        if (SensorData.Layout.GetColumnSettings().FDroP())
+        if (SensorData.Model.GetChannelLayout().HasTxPower())
             header.Add(SlotMap.Slots[2][6]);
-        if (SensorData.Layout.GetColumnSettings().Weight())
+        if (SensorData.Model.GetChannelLayout().HasBandwidth())
             header.Add(SlotMap.Slots[2][8]);
-        if (SensorData.Layout.GetColumnSettings().TabThk())
+        if (SensorData.Model.GetChannelLayout().HasScan())
             header.Add(SlotMap.Slots[2][16]);
-        if (SensorData.Layout.GetColumnSettings().WithdrawForce())
+        if (SensorData.Model.GetChannelLayout().HasPttId())
             header.Add(SlotMap.Slots[2][9]);
-        if (SensorData.Layout.GetColumnSettings().SnapToBreak())
+        if (SensorData.Model.GetChannelLayout().HasTalkaround())
             header.Add(SlotMap.Slots[2][7]);
     }
 
@@ -109,7 +109,7 @@ internal sealed class TablePrinter
             if (pageNumber == 1)
                 pageInsertInfo(e);
 
-            while (currentRow < SensorData.Layout.GetRowCount())
+            while (currentRow < SensorData.Model.ChannelCount())
             {
                 recTitleHeader = e.MarginBounds;
                 if (top + 38 >= recTitleHeader.Height + (int)e.MarginBounds.Top)
@@ -225,11 +225,11 @@ internal sealed class TablePrinter
         recPageTitleRect = e.MarginBounds;
         top = (int)recPageTitleRect.Top;
         totalPages = 1;
-        while (i < SensorData.Layout.GetRowCount())
+        while (i < SensorData.Model.ChannelCount())
         {
             if (i == 0)
             {
-                if (SensorData.Layout.GetHeaderSettings().GP())
+                if (SensorData.Model.GetOptionsLayout().HasSquelch())
                 {
                     if (top + 38 >= e.MarginBounds.Height + e.MarginBounds.Top)
                     {
@@ -242,7 +242,7 @@ internal sealed class TablePrinter
                         top = top + 38;
                     }
                 }
-                if (SensorData.Layout.GetHeaderSettings().RT())
+                if (SensorData.Model.GetOptionsLayout().HasVox())
                 {
                     if (top + 38 >= e.MarginBounds.Height + e.MarginBounds.Top)
                     {
@@ -255,7 +255,7 @@ internal sealed class TablePrinter
                         top = top + 38;
                     }
                 }
-                if (SensorData.Layout.GetHeaderSettings().FA())
+                if (SensorData.Model.GetOptionsLayout().HasBatterySave())
                 {
                     if (top + 38 >= e.MarginBounds.Height + e.MarginBounds.Top)
                     {
@@ -268,7 +268,7 @@ internal sealed class TablePrinter
                         top = top + 38;
                     }
                 }
-                if (SensorData.Layout.GetHeaderSettings().FT())
+                if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps())
                 {
                     if (top + 38 >= e.MarginBounds.Height + e.MarginBounds.Top)
                     {
@@ -345,36 +345,36 @@ internal sealed class TablePrinter
     {
         string str;
 
-        if (SensorData.Layout.GetHeaderSettings().GP())
+        if (SensorData.Model.GetOptionsLayout().HasSquelch())
         {
-            str = SlotMap.Slots[4][1] + SensorData.Status.ToString();
+            str = SlotMap.Slots[4][1] + SensorData.Squelch.ToString();
 
             e.Graphics.DrawString(str, headerFont, Brushes.Black, e.MarginBounds.Left, top);
 
             top = top + 38;
         }
-        if (SensorData.Layout.GetHeaderSettings().RT())
+        if (SensorData.Model.GetOptionsLayout().HasVox())
         {
-            str = SlotMap.Slots[4][2] + SensorData.Mode.ToString();
+            str = SlotMap.Slots[4][2] + SensorData.Vox.ToString();
             e.Graphics.DrawString(str, headerFont, Brushes.Black, e.MarginBounds.Left, top);
 
             top = top + 38;
         }
-        if (SensorData.Layout.GetHeaderSettings().FA())
+        if (SensorData.Model.GetOptionsLayout().HasBatterySave())
         {
             str = SlotMap.Slots[4][3];
-            if (SensorData.GetLevel() == 0)
+            if (SensorData.GetBatterySave() == 0)
                 str = str + SlotMap.Slots[4][8];
-            else if (SensorData.GetLevel() == 1)
+            else if (SensorData.GetBatterySave() == 1)
                 str = str + SlotMap.Slots[4][9];
-            else if (SensorData.GetLevel() == 2)
+            else if (SensorData.GetBatterySave() == 2)
                 str = str + SlotMap.Slots[4][10];
             e.Graphics.DrawString(str, headerFont, Brushes.Black, e.MarginBounds.Left, top);
             top = top + 38;
         }
-        if (SensorData.Layout.GetHeaderSettings().FT())
+        if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps())
         {
-            str = SlotMap.Slots[4][4] + SensorData.Temperature.ToString();
+            str = SlotMap.Slots[4][4] + SensorData.TimeOut.ToString();
             e.Graphics.DrawString(str, headerFont, Brushes.Black, e.MarginBounds.Left, top);
             top = top + 38;
         }
@@ -416,16 +416,16 @@ internal sealed class TablePrinter
 
     private void printGradeColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().RT())
+        if (SensorData.Model.GetChannelLayout().HasRxFrequency())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
             string title1;
             RectangleF cellText = new RectangleF();
 
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
-                title1 = SensorData.Readings[0, currentRow].ToString("0.0");
+                title1 = SensorData.Frequencies[0, currentRow].ToString("0.0");
             }
             else
                 title1 = string.Empty;
@@ -440,17 +440,17 @@ internal sealed class TablePrinter
 
     private void printRoundColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().GP())
+        if (SensorData.Model.GetChannelLayout().HasTxFrequency())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
 
-                if (SensorData.Readings[1, currentRow] > 0)
-                    title1 = SensorData.Readings[1, currentRow].ToString("0.0");
+                if (SensorData.Frequencies[1, currentRow] > 0)
+                    title1 = SensorData.Frequencies[1, currentRow].ToString("0.0");
 
                 else
                     title1 = string.Empty;
@@ -468,15 +468,15 @@ internal sealed class TablePrinter
 
     private void printMaxColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().FT())
+        if (SensorData.Model.GetChannelLayout().HasRxTone())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
-                title1 = SensorData.Labels[0, currentRow];
+                title1 = SensorData.Tones[0, currentRow];
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);
@@ -491,15 +491,15 @@ internal sealed class TablePrinter
 
     private void printMinColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().FA())
+        if (SensorData.Model.GetChannelLayout().HasTxTone())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0 && SensorData.Readings[1, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0 && SensorData.Frequencies[1, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
-                title1 = SensorData.Labels[1, currentRow];
+                title1 = SensorData.Tones[1, currentRow];
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);
@@ -514,21 +514,21 @@ internal sealed class TablePrinter
 
     private void printFDropColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().FDroP())
+        if (SensorData.Model.GetChannelLayout().HasTxPower())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
 
-                if (SensorData.Alarms[currentRow] == 0)
+                if (SensorData.TxPowers[currentRow] == 0)
                     title1 = SlotMap.Slots[3][20];
-                else if (SensorData.Alarms[currentRow] == 1)
+                else if (SensorData.TxPowers[currentRow] == 1)
                     title1 = SlotMap.Slots[3][19];
                 else
-                    title1 = SensorData.Alarms[currentRow].ToString();
+                    title1 = SensorData.TxPowers[currentRow].ToString();
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);
@@ -543,22 +543,22 @@ internal sealed class TablePrinter
 
     private void printWeightColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().Weight())
+        if (SensorData.Model.GetChannelLayout().HasBandwidth())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
-                if (SensorData.Warnings[currentRow] == 0)
+                if (SensorData.Bandwidths[currentRow] == 0)
                 {
                     title1 = SlotMap.Slots[3][22];
                 }
-                else if (SensorData.Warnings[currentRow] == 1)
+                else if (SensorData.Bandwidths[currentRow] == 1)
                     title1 = SlotMap.Slots[3][23];
                 else
-                    title1 = SensorData.Warnings[currentRow].ToString();
+                    title1 = SensorData.Bandwidths[currentRow].ToString();
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);
@@ -573,22 +573,22 @@ internal sealed class TablePrinter
 
     private void printThicknessColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().TabThk())
+        if (SensorData.Model.GetChannelLayout().HasScan())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
-                if (SensorData.Faults[currentRow] == 0)
+                if (SensorData.Scans[currentRow] == 0)
                 {
                     title1 = SlotMap.Slots[3][27];
                 }
-                else if (SensorData.Faults[currentRow] == 1)
+                else if (SensorData.Scans[currentRow] == 1)
                     title1 = SlotMap.Slots[3][28];
                 else
-                    title1 = SensorData.Faults[currentRow].ToString();
+                    title1 = SensorData.Scans[currentRow].ToString();
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);
@@ -603,22 +603,22 @@ internal sealed class TablePrinter
 
     private void printWithdrawForceColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().WithdrawForce())
+        if (SensorData.Model.GetChannelLayout().HasPttId())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
-                if (SensorData.Errors[currentRow] == 0)
+                if (SensorData.PttIds[currentRow] == 0)
                 {
                     title1 = SlotMap.Slots[3][20];
                 }
-                else if (SensorData.Errors[currentRow] == 1)
+                else if (SensorData.PttIds[currentRow] == 1)
                     title1 = SlotMap.Slots[3][19];
                 else
-                    title1 = SensorData.Errors[currentRow].ToString();
+                    title1 = SensorData.PttIds[currentRow].ToString();
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);
@@ -633,23 +633,23 @@ internal sealed class TablePrinter
 
     private void printSnapToBreakColumn(ref int column, int top, PrintPageEventArgs e)
     {
-        if (SensorData.Layout.GetColumnSettings().SnapToBreak())
+        if (SensorData.Model.GetChannelLayout().HasTalkaround())
         {
             Rectangle titleCell = new Rectangle();
             setColumns(ref titleCell, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38);
-            if (SensorData.Readings[0, currentRow] > 0)
+            if (SensorData.Frequencies[0, currentRow] > 0)
             {
                 string title1;
                 RectangleF cellText = new RectangleF();
 
-                if (SensorData.Codes[currentRow] == 0)
+                if (SensorData.Talkarounds[currentRow] == 0)
                     title1 = SlotMap.Slots[3][21];
-                else if (SensorData.Codes[currentRow] == 1)
+                else if (SensorData.Talkarounds[currentRow] == 1)
                     title1 = SlotMap.Slots[3][29];
-                else if (SensorData.Codes[currentRow] == 2)
+                else if (SensorData.Talkarounds[currentRow] == 2)
                     title1 = SlotMap.Slots[3][30];
                 else
-                    title1 = SensorData.Codes[currentRow].ToString();
+                    title1 = SensorData.Talkarounds[currentRow].ToString();
 
                 setStringFormat(ref cellText, title1, rowFont, (int)arrColumnLeft[column], top, (int)arrColumnWidths[column], 38, e);
                 e.Graphics.DrawString(title1, rowFont, new SolidBrush(Color.Black), cellText, strFormat);

@@ -10,7 +10,7 @@ public static class ToneCodes
 	{
 		ToneCodes.EnsureCtcsList();
 		ToneCodes.EnsureDcsList();
-		if (SensorData.Layout.bcs().aon())
+		if (SensorData.Model.GetChannelLayout().SupportsIdcs())
 		{
 			ToneCodes.EnsureIdcsList();
 		}
@@ -282,7 +282,7 @@ public static class ToneCodes
 					value = StringLookup.uc(-592389104);
 				}
 			}
-			else if (SensorData.Layout.bcs().aon() && value.StartsWith(StringLookup.uc(-592385141), true, null) && value.EndsWith(StringLookup.uc(-592385071), true, null))
+			else if (SensorData.Model.GetChannelLayout().SupportsIdcs() && value.StartsWith(StringLookup.uc(-592385141), true, null) && value.EndsWith(StringLookup.uc(-592385071), true, null))
 			{
 				value = value.Trim(new char[]
 				{
@@ -424,7 +424,7 @@ public static class ToneCodes
 				array.SetValue(byte.Parse(text.Substring(2, 2), NumberStyles.AllowHexSpecifier), 0);
 				array.SetValue(byte.Parse(StringLookup.uc(-592389209) + text.Substring(1, 1), NumberStyles.AllowHexSpecifier), 1);
 			}
-			else if (SensorData.Layout.bcs().aon() && text.EndsWith(StringLookup.uc(-592385071)))
+			else if (SensorData.Model.GetChannelLayout().SupportsIdcs() && text.EndsWith(StringLookup.uc(-592385071)))
 			{
 				array.SetValue(byte.Parse(text.Substring(2, 2), NumberStyles.AllowHexSpecifier), 0);
 				array.SetValue(byte.Parse(StringLookup.uc(-592385481) + text.Substring(1, 1), NumberStyles.AllowHexSpecifier), 1);
@@ -450,7 +450,7 @@ public static class ToneCodes
 			string text = num.ToString(StringLookup.uc(-592385029));
 			result = (StringLookup.uc(-592385141) + text + StringLookup.uc(-592385037)).ToString();
 		}
-		else if (SensorData.Layout.bcs().aon() && data[index + 1] < 208)
+		else if (SensorData.Model.GetChannelLayout().SupportsIdcs() && data[index + 1] < 208)
 		{
 			string text = ((data[index + 1] - 192) * 100 + FrameBuilder.FromBcd(data[index])).ToString(StringLookup.uc(-592385029));
 			result = (StringLookup.uc(-592385141) + text + StringLookup.uc(-592385071)).ToString();

@@ -24,9 +24,9 @@ internal static class App
 
 	public static void Use(int model, int band)
 	{
-		SensorData.Layout = ProductCatalog.GetProducts()[model];
-		SensorData.Session = SensorData.Layout.GetItems()[band];
-		SensorData.NotifyStopped();
+		SensorData.Model = ProductCatalog.GetProducts()[model];
+		SensorData.Band = SensorData.Model.GetBands()[band];
+		SensorData.Reset();
 	}
 
 	public static MainForm Start(int model = 0, int band = 0)

@@ -25,11 +25,11 @@ public class MainFormTests
 	{
 		using (MainForm main = App.Start())
 		{
-			SensorData.Readings[0, 0] = 146.5m;
-			SensorData.Status = 4;
+			SensorData.Frequencies[0, 0] = 146.5m;
+			SensorData.Squelch = 4;
 			App.Call(main, "RunApp");
-			Assert.Equal(0m, SensorData.Readings[0, 0]);
-			Assert.Equal(0, SensorData.Status);
+			Assert.Equal(0m, SensorData.Frequencies[0, 0]);
+			Assert.Equal(0, SensorData.Squelch);
 			main.Close();
 		}
 	}
@@ -40,27 +40,27 @@ public class MainFormTests
 		string file = App.TempFile();
 		using (MainForm main = App.Start(2, 1))
 		{
-			SensorData.Readings[0, 20] = 446.00625m;
-			SensorData.Readings[1, 20] = 446.1m;
-			SensorData.Labels[0, 20] = "D023N";
-			SensorData.Labels[1, 20] = "88.5";
-			SensorData.Alarms[20] = 1;
-			SensorData.Errors[20] = 1;
-			SensorData.Status = 5;
-			SensorData.Temperature = 3;
-			SensorData.Pressure = 2;
+			SensorData.Frequencies[0, 20] = 446.00625m;
+			SensorData.Frequencies[1, 20] = 446.1m;
+			SensorData.Tones[0, 20] = "D023N";
+			SensorData.Tones[1, 20] = "88.5";
+			SensorData.TxPowers[20] = 1;
+			SensorData.PttIds[20] = 1;
+			SensorData.Squelch = 5;
+			SensorData.TimeOut = 3;
+			SensorData.ScanMode = 2;
 			App.Set(main, "CurrentFile", file);
 			App.Call(main, "Serialize");
 			App.Use(0, 0);
 			App.Call(main, "Deserialize", file);
-			Assert.Equal("RAD-220", SensorData.Layout.GetName());
-			Assert.Equal("U", SensorData.Session.GetName());
-			Assert.Equal(446.00625m, SensorData.Readings[0, 20]);
-			Assert.Equal(446.1m, SensorData.Readings[1, 20]);
-			Assert.Equal("D023N", SensorData.Labels[0, 20]);
-			Assert.Equal("88.5", SensorData.Labels[1, 20]);
-			Assert.Equal(new int[] { 1, 0, 0, 1 }, new int[] { SensorData.Alarms[20], SensorData.Warnings[20], SensorData.Faults[20], SensorData.Errors[20] });
-			Assert.Equal(new int[] { 5, 3, 2 }, new int[] { SensorData.Status, SensorData.Temperature, SensorData.Pressure });
+			Assert.Equal("RAD-220", SensorData.Model.GetName());
+			Assert.Equal("U", SensorData.Band.GetName());
+			Assert.Equal(446.00625m, SensorData.Frequencies[0, 20]);
+			Assert.Equal(446.1m, SensorData.Frequencies[1, 20]);
+			Assert.Equal("D023N", SensorData.Tones[0, 20]);
+			Assert.Equal("88.5", SensorData.Tones[1, 20]);
+			Assert.Equal(new int[] { 1, 0, 0, 1 }, new int[] { SensorData.TxPowers[20], SensorData.Bandwidths[20], SensorData.Scans[20], SensorData.PttIds[20] });
+			Assert.Equal(new int[] { 5, 3, 2 }, new int[] { SensorData.Squelch, SensorData.TimeOut, SensorData.ScanMode });
 			Assert.StartsWith(System.IO.Path.GetFileNameWithoutExtension(file), main.Text);
 			main.Close();
 		}
@@ -80,10 +80,10 @@ public class MainFormTests
 					App.Call(form, "SaveSelection");
 				}
 				App.Call(main, "RunApp");
-				Assert.Same(ProductCatalog.GetProducts()[1], SensorData.Layout);
-				Assert.Same(SensorData.Layout.GetItems()[1], SensorData.Session);
+				Assert.Same(ProductCatalog.GetProducts()[1], SensorData.Model);
+				Assert.Same(SensorData.Model.GetBands()[1], SensorData.Band);
 				Assert.Equal(new int[] { 1, 1 }, new int[] { Settings.Default.Model, Settings.Default.Range });
-				Assert.Equal(32, SensorData.Labels.GetLength(1));
+				Assert.Equal(32, SensorData.Tones.GetLength(1));
 				Assert.Matches(@"^RAD-210\(U\)-\d+ - RAD-200$", main.Text);
 				Assert.Equal("400-470MHz", App.Get<ToolStripStatusLabel>(main, "LimitsStatusLabel").Text);
 			}
@@ -106,10 +106,10 @@ public class MainFormTests
 			MainFormTests.Edit(grid, 1, "146.52");
 			MainFormTests.Edit(grid, 2, "180");
 			MainFormTests.Edit(grid, 3, "d23n");
-			Assert.Equal(146.51875m, SensorData.Readings[0, 0]);
-			Assert.Equal(174m, SensorData.Readings[1, 0]);
-			Assert.Equal("D023N", SensorData.Labels[0, 0]);
-			Assert.False(SensorData.Enabled);
+			Assert.Equal(146.51875m, SensorData.Frequencies[0, 0]);
+			Assert.Equal(174m, SensorData.Frequencies[1, 0]);
+			Assert.Equal("D023N", SensorData.Tones[0, 0]);
+			Assert.False(SensorData.Saved);
 			main.Close();
 		}
 	}
@@ -127,7 +127,7 @@ public class MainFormTests
 	{
 		using (MainForm main = App.Start(1, 0))
 		{
-			SensorData.Temperature = 120;
+			SensorData.TimeOut = 120;
 			OptionsForm form = new OptionsForm();
 			form.MdiParent = main;
 			form.Show();
@@ -139,8 +139,8 @@ public class MainFormTests
 			App.Call(form, "OnRandomSpeedValidated", null, EventArgs.Empty);
 			App.Get<ComboBox>(form, "longSetNoCombo").SelectedIndex = 1;
 			App.Call(form, "OnLongSetNoValidated", null, EventArgs.Empty);
-			Assert.Equal(0, SensorData.Temperature);
-			Assert.Equal(2, SensorData.GetLevel());
+			Assert.Equal(0, SensorData.TimeOut);
+			Assert.Equal(2, SensorData.GetBatterySave());
 			main.Close();
 		}
 	}
@@ -157,7 +157,7 @@ public class MainFormTests
 			App.Get<ComboBox>(form, "initialAssyCombo").SelectedIndex = 3;
 			App.Get<Button>(form, "okButton").PerformClick();
 			Assert.True(form.IsDisposed);
-			Assert.Equal(new int[] { 3, 5 }, new int[] { SensorData.Temperature, SensorData.Status });
+			Assert.Equal(new int[] { 3, 5 }, new int[] { SensorData.TimeOut, SensorData.Squelch });
 			main.Close();
 		}
 	}

@@ -13,8 +13,8 @@ public class PrintTests
 	{
 		using (MainForm main = App.Start(2, 0))
 		{
-			SensorData.Readings[0, 0] = 146.52m;
-			SensorData.Readings[0, 47] = 150m;
+			SensorData.Frequencies[0, 0] = 146.52m;
+			SensorData.Frequencies[0, 47] = 150m;
 			TablePrinter printer = new TablePrinter();
 			PrintDocument document = App.Get<PrintDocument>(printer, "pd_");
 			PreviewPrintController preview = new PreviewPrintController();
@@ -39,7 +39,7 @@ public class PrintTests
 		DateTime start = DateTime.Now.AddSeconds(-1);
 		using (MainForm main = App.Start())
 		{
-			SensorData.Readings[0, 0] = 146.52m;
+			SensorData.Frequencies[0, 0] = 146.52m;
 			Assert.Empty(App.Dismissing(new TablePrinter().PrintReport));
 			main.Close();
 		}

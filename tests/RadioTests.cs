@@ -36,7 +36,7 @@ public class RadioTests
 			port.PerformClick();
 			Assert.True(port.Checked);
 			Assert.Equal(RadioTests.RadioPort, Settings.Default.Port);
-			Assert.Equal(RadioTests.RadioPort, SensorData.Note);
+			Assert.Equal(RadioTests.RadioPort, SensorData.PortName);
 			Assert.Equal(RadioTests.RadioPort, App.Get<ToolStripStatusLabel>(main, "PortStatusLabel").Text);
 			main.Close();
 		}
@@ -47,24 +47,24 @@ public class RadioTests
 	{
 		using (MainForm main = App.Start(1, 0))
 		{
-			SensorData.Note = RadioTests.RadioPort;
-			SensorData.Readings[0, 0] = 146.52m;
-			SensorData.Readings[0, 20] = 151.0125m;
-			SensorData.Readings[1, 20] = 146.0125m;
-			SensorData.Labels[0, 20] = "D754I";
-			SensorData.Labels[1, 20] = "88.5";
-			SensorData.Warnings[20] = 1;
-			SensorData.Codes[20] = 1;
-			SensorData.Temperature = 60;
-			SensorData.Pressure = 3;
+			SensorData.PortName = RadioTests.RadioPort;
+			SensorData.Frequencies[0, 0] = 146.52m;
+			SensorData.Frequencies[0, 20] = 151.0125m;
+			SensorData.Frequencies[1, 20] = 146.0125m;
+			SensorData.Tones[0, 20] = "D754I";
+			SensorData.Tones[1, 20] = "88.5";
+			SensorData.Bandwidths[20] = 1;
+			SensorData.Talkarounds[20] = 1;
+			SensorData.TimeOut = 60;
+			SensorData.ScanMode = 3;
 			Assert.Equal(SlotMap.Slots[10][5], RadioTests.Transfer(false));
 			App.Call(main, "RunApp");
-			Assert.Equal(0m, SensorData.Readings[0, 20]);
+			Assert.Equal(0m, SensorData.Frequencies[0, 20]);
 			Assert.Equal(SlotMap.Slots[10][4], RadioTests.Transfer(true));
-			Assert.Equal(new decimal[] { 146.52m, 151.0125m, 146.0125m }, new decimal[] { SensorData.Readings[0, 0], SensorData.Readings[0, 20], SensorData.Readings[1, 20] });
-			Assert.Equal(new string[] { "D754I", "88.5" }, new string[] { SensorData.Labels[0, 20], SensorData.Labels[1, 20] });
-			Assert.Equal(new int[] { 1, 1, 60, 3 }, new int[] { SensorData.Warnings[20], SensorData.Codes[20], SensorData.Temperature, SensorData.Pressure });
-			Assert.False(SensorData.Enabled);
+			Assert.Equal(new decimal[] { 146.52m, 151.0125m, 146.0125m }, new decimal[] { SensorData.Frequencies[0, 0], SensorData.Frequencies[0, 20], SensorData.Frequencies[1, 20] });
+			Assert.Equal(new string[] { "D754I", "88.5" }, new string[] { SensorData.Tones[0, 20], SensorData.Tones[1, 20] });
+			Assert.Equal(new int[] { 1, 1, 60, 3 }, new int[] { SensorData.Bandwidths[20], SensorData.Talkarounds[20], SensorData.TimeOut, SensorData.ScanMode });
+			Assert.False(SensorData.Saved);
 			Assert.Equal("146.52000", App.Get<DataGridView>(main.MdiChildren[0], "dataGridView1")[1, 0].Value);
 			main.Close();
 		}
@@ -83,12 +83,12 @@ public class RadioTests
 			{
 				Thread.Sleep(50);
 			}
-			SensorData.Readings[0, 0] = 146.52m;
-			SensorData.Note = quiet;
+			SensorData.Frequencies[0, 0] = 146.52m;
+			SensorData.PortName = quiet;
 			Assert.Equal(SlotMap.Slots[10][8], RadioTests.Transfer(true));
-			SensorData.Note = "/dev/no-such-port";
+			SensorData.PortName = "/dev/no-such-port";
 			Assert.Equal(string.Format(SlotMap.Slots[10][7], "/dev/no-such-port"), RadioTests.Transfer(true));
-			Assert.Equal(146.52m, SensorData.Readings[0, 0]);
+			Assert.Equal(146.52m, SensorData.Frequencies[0, 0]);
 			line.Kill();
 			main.Close();
 		}

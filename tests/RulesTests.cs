@@ -46,7 +46,7 @@ public class RulesTests
 	{
 		new FrameBuilder().BuildFrames();
 		byte[][] frames = SensorData.Frames;
-		SensorData.NotifyStopped();
+		SensorData.Reset();
 		for (int i = 0; i < frames.Length; i++)
 		{
 			SensorData.Frames[i] = frames[i].Skip(5).Take(16).ToArray();
@@ -57,23 +57,23 @@ public class RulesTests
 
 	private static void SetChannel(int channel)
 	{
-		SensorData.Readings[0, channel] = 146.52m;
-		SensorData.Readings[1, channel] = 146.0125m;
-		SensorData.Labels[0, channel] = "88.5";
-		SensorData.Labels[1, channel] = "D023N";
-		SensorData.Alarms[channel] = 1;
-		SensorData.Faults[channel] = 1;
-		SensorData.Errors[channel] = 1;
-		SensorData.Codes[channel] = 2;
+		SensorData.Frequencies[0, channel] = 146.52m;
+		SensorData.Frequencies[1, channel] = 146.0125m;
+		SensorData.Tones[0, channel] = "88.5";
+		SensorData.Tones[1, channel] = "D023N";
+		SensorData.TxPowers[channel] = 1;
+		SensorData.Scans[channel] = 1;
+		SensorData.PttIds[channel] = 1;
+		SensorData.Talkarounds[channel] = 2;
 	}
 
 	private static void AssertChannel(int channel, int talkaround)
 	{
-		Assert.Equal(146.52m, SensorData.Readings[0, channel]);
-		Assert.Equal(146.0125m, SensorData.Readings[1, channel]);
-		Assert.Equal("88.5", SensorData.Labels[0, channel]);
-		Assert.Equal("D023N", SensorData.Labels[1, channel]);
-		Assert.Equal(new int[] { 1, 0, 1, 1, talkaround }, new int[] { SensorData.Alarms[channel], SensorData.Warnings[channel], SensorData.Faults[channel], SensorData.Errors[channel], SensorData.Codes[channel] });
+		Assert.Equal(146.52m, SensorData.Frequencies[0, channel]);
+		Assert.Equal(146.0125m, SensorData.Frequencies[1, channel]);
+		Assert.Equal("88.5", SensorData.Tones[0, channel]);
+		Assert.Equal("D023N", SensorData.Tones[1, channel]);
+		Assert.Equal(new int[] { 1, 0, 1, 1, talkaround }, new int[] { SensorData.TxPowers[channel], SensorData.Bandwidths[channel], SensorData.Scans[channel], SensorData.PttIds[channel], SensorData.Talkarounds[channel] });
 	}
 
 	[Fact]
@@ -82,22 +82,22 @@ public class RulesTests
 		App.LoadLanguage();
 		App.Use(0, 0);
 		RulesTests.SetChannel(0);
-		SensorData.Status = 3;
-		SensorData.Mode = 4;
-		SensorData.SetLevel(2);
-		SensorData.Temperature = 5;
-		SensorData.Readings[0, 2] = 99.5m;
+		SensorData.Squelch = 3;
+		SensorData.Vox = 4;
+		SensorData.SetBatterySave(2);
+		SensorData.TimeOut = 5;
+		SensorData.Frequencies[0, 2] = 99.5m;
 		byte[][] frames = RulesTests.BuildAndReadBack();
 		Assert.Equal(new byte[] { 0x00, 0x00, 0x95, 0x09 }, frames[3].Skip(5).Take(4).ToArray());
-		Assert.Equal(99.5m, SensorData.Readings[0, 2]);
+		Assert.Equal(99.5m, SensorData.Frequencies[0, 2]);
 		Assert.Equal(new byte[] { 6, 0x57, 0, 0x10, 0x10, 0x00, 0x20, 0x65, 0x14, 0x50, 0x12, 0x60, 0x14, 0x85, 0x08, 0x23, 0x80, 0x2D, 0xFF, 0xFF, 0xFF }, frames[1].Take(21).ToArray());
 		Assert.Equal((byte)(frames[1].Skip(5).Take(16).Sum(value => value) % 256), frames[1][21]);
 		Assert.Equal(new byte[] { 6, 0x57, 0x01, 0x00, 0x10 }, frames[16].Take(5).ToArray());
 		Assert.All(frames[2].Skip(5).Take(16), value => Assert.Equal(0xFF, value));
 		Assert.Equal(new byte[] { 3, 4, 2, 5, 0xFF }, frames[0].Skip(5).Take(5).ToArray());
 		RulesTests.AssertChannel(0, 2);
-		Assert.Equal(0m, SensorData.Readings[0, 1]);
-		Assert.Equal(new int[] { 3, 4, 2, 5 }, new int[] { SensorData.Status, SensorData.Mode, SensorData.GetLevel(), SensorData.Temperature });
+		Assert.Equal(0m, SensorData.Frequencies[0, 1]);
+		Assert.Equal(new int[] { 3, 4, 2, 5 }, new int[] { SensorData.Squelch, SensorData.Vox, SensorData.GetBatterySave(), SensorData.TimeOut });
 	}
 
 	[Fact]
@@ -116,20 +116,20 @@ public class RulesTests
 	{
 		App.LoadLanguage();
 		App.Use(1, 0);
-		SensorData.Temperature = 120;
-		SensorData.Mode = 4;
+		SensorData.TimeOut = 120;
+		SensorData.Vox = 4;
 		byte[][] frames = RulesTests.BuildAndReadBack();
 		Assert.Equal(12, frames[0][5 + 4]);
 		Assert.Equal(0xFF, frames[0][5 + 3]);
-		Assert.Equal(120, SensorData.Temperature);
-		Assert.Equal(0, SensorData.Mode);
+		Assert.Equal(120, SensorData.TimeOut);
+		Assert.Equal(0, SensorData.Vox);
 	}
 
 	private static byte[] Body(MainForm main, int model, int band)
 	{
 		string file = App.TempFile();
 		App.Use(model, band);
-		SensorData.Readings[0, 0] = SensorData.Session.RoundFrequency(150m);
+		SensorData.Frequencies[0, 0] = SensorData.Band.RoundFrequency(150m);
 		App.Set(main, "CurrentFile", file);
 		App.Call(main, "Serialize");
 		byte[] bytes = File.ReadAllBytes(file);
@@ -158,15 +158,15 @@ public class RulesTests
 		{
 			byte[] body = RulesTests.Body(main, 1, 1);
 			Assert.Equal("", RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD210", 6, "U")));
-			Assert.Equal("RAD-210", SensorData.Layout.GetName());
-			Assert.Equal(400m, SensorData.Readings[0, 0]);
+			Assert.Equal("RAD-210", SensorData.Model.GetName());
+			Assert.Equal(400m, SensorData.Frequencies[0, 0]);
 			Assert.Equal("", RulesTests.Open(main, body, RulesTests.Trailer(17, "RAD10C", 14, "U)")));
-			Assert.Equal("RAD-210", SensorData.Layout.GetName());
-			Assert.Equal("U", SensorData.Session.GetName());
+			Assert.Equal("RAD-210", SensorData.Model.GetName());
+			Assert.Equal("U", SensorData.Band.GetName());
 			Assert.Equal("", RulesTests.Open(main, RulesTests.Body(main, 0, 0), RulesTests.Trailer(16, "RAD20", 13, "V)")));
-			Assert.Equal("RAD-200", SensorData.Layout.GetName());
-			Assert.Equal("V", SensorData.Session.GetName());
-			Assert.Equal(150m, SensorData.Readings[0, 0]);
+			Assert.Equal("RAD-200", SensorData.Model.GetName());
+			Assert.Equal("V", SensorData.Band.GetName());
+			Assert.Equal(150m, SensorData.Frequencies[0, 0]);
 			main.Close();
 		}
 	}
@@ -179,10 +179,10 @@ public class RulesTests
 			byte[] body = RulesTests.Body(main, 0, 0);
 			Assert.Equal(SlotMap.Slots[12][9], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD999", 6, "V")));
 			Assert.Equal(SlotMap.Slots[12][10], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD200", 6, "Q")));
-			Assert.Equal("V", SensorData.Session.GetName());
+			Assert.Equal("V", SensorData.Band.GetName());
 			body[22 + 5] ^= 1;
 			Assert.Equal(SlotMap.Slots[12][1], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD200", 6, "V")));
-			Assert.Equal(0m, SensorData.Readings[0, 0]);
+			Assert.Equal(0m, SensorData.Frequencies[0, 0]);
 			main.Close();
 		}
 	}

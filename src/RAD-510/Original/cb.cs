@@ -11,39 +11,39 @@ internal sealed class SensorData
 
 	private static SensorData.StateHandler updatedHandlers;
 
-	public static bool Enabled;
+	public static bool Saved;
 
-	public static Product Layout;
+	public static Product Model;
 
-	public static FrequencyBand Session;
+	public static FrequencyBand Band;
 
-	public static int Mode;
+	public static int Vox;
 
-	public static int Status;
+	public static int Squelch;
 
-	private static int level;
+	private static int batterySave;
 
-	public static int Temperature;
+	public static int TimeOut;
 
-	public static int Humidity;
+	public static int VoicePrompt;
 
-	public static int Pressure;
+	public static int ScanMode;
 
-	public static decimal[,] Readings;
+	public static decimal[,] Frequencies;
 
-	public static string[,] Labels;
+	public static string[,] Tones;
 
-	public static int[] Alarms;
+	public static int[] TxPowers;
 
-	public static int[] Warnings;
+	public static int[] Bandwidths;
 
-	public static int[] Faults;
+	public static int[] Scans;
 
-	public static int[] Errors;
+	public static int[] PttIds;
 
-	public static int[] Codes;
+	public static int[] Talkarounds;
 
-	public static string Note;
+	public static string PortName;
 
 	public static byte[][] Frames;
 
@@ -53,10 +53,10 @@ internal sealed class SensorData
 
 	static SensorData()
 	{
-		SensorData.Layout = ProductCatalog.GetProducts()[Jo.App.Properties.Settings.Default.Model];
-		SensorData.Session = SensorData.Layout.GetItems()[Jo.App.Properties.Settings.Default.Range];
-		SensorData.Note = Jo.App.Properties.Settings.Default.Port;
-		SensorData.Enabled = true;
+		SensorData.Model = ProductCatalog.GetProducts()[Jo.App.Properties.Settings.Default.Model];
+		SensorData.Band = SensorData.Model.GetBands()[Jo.App.Properties.Settings.Default.Range];
+		SensorData.PortName = Jo.App.Properties.Settings.Default.Port;
+		SensorData.Saved = true;
 	}
 
 	public static void AddReadyHandler(SensorData.StateHandler handler)
@@ -120,7 +120,7 @@ internal sealed class SensorData
 		}
 	}
 
-	public static void NotifyFailed()
+	public static void NotifyUpdate()
 	{
 		SensorData.StateHandler handler = SensorData.updatedHandlers;
 		if (handler != null)
@@ -131,45 +131,45 @@ internal sealed class SensorData
 
 	public static void OnValidating(object sender, CancelEventArgs e)
 	{
-		SensorData.NotifyFailed();
+		SensorData.NotifyUpdate();
 	}
 
 	public static void OnChanged(object sender, EventArgs e)
 	{
-		SensorData.Enabled = false;
+		SensorData.Saved = false;
 	}
 
-	public static int GetLevel()
+	public static int GetBatterySave()
 	{
-		if (SensorData.level == 1)
+		if (SensorData.batterySave == 1)
 		{
 			return 0;
 		}
-		return SensorData.level;
+		return SensorData.batterySave;
 	}
 
-	public static void SetLevel(int value)
+	public static void SetBatterySave(int value)
 	{
-		SensorData.level = value;
+		SensorData.batterySave = value;
 	}
 
-	public static void NotifyStopped()
+	public static void Reset()
 	{
-		int channels = SensorData.Layout.ChannelCount();
-		SensorData.Readings = new decimal[2, channels];
-		SensorData.Labels = new string[2, channels];
-		SensorData.Alarms = new int[channels];
-		SensorData.Warnings = new int[channels];
-		SensorData.Faults = new int[channels];
-		SensorData.Errors = new int[channels];
-		SensorData.Codes = new int[channels];
+		int channels = SensorData.Model.ChannelCount();
+		SensorData.Frequencies = new decimal[2, channels];
+		SensorData.Tones = new string[2, channels];
+		SensorData.TxPowers = new int[channels];
+		SensorData.Bandwidths = new int[channels];
+		SensorData.Scans = new int[channels];
+		SensorData.PttIds = new int[channels];
+		SensorData.Talkarounds = new int[channels];
 		SensorData.Frames = new byte[channels + 1][];
-		SensorData.Mode = 0;
-		SensorData.Status = 0;
-		SensorData.level = 0;
-		SensorData.Temperature = 0;
-		SensorData.Humidity = 0;
-		SensorData.Pressure = 0;
+		SensorData.Vox = 0;
+		SensorData.Squelch = 0;
+		SensorData.batterySave = 0;
+		SensorData.TimeOut = 0;
+		SensorData.VoicePrompt = 0;
+		SensorData.ScanMode = 0;
 		ToneCodes.EnsureCodeLists();
 	}
 }

@@ -72,54 +72,54 @@ internal sealed class FrameBuilder
 
 	private void WriteStatus(ref byte[] payload)
 	{
-		if (SensorData.Layout.GetDimensions().bcu())
+		if (SensorData.Model.GetOptionsLayout().HasSquelch())
 		{
-			payload.SetValue((byte)SensorData.Status, SensorData.Layout.GetDimensions().aph());
+			payload.SetValue((byte)SensorData.Squelch, SensorData.Model.GetOptionsLayout().SquelchPlace());
 		}
 	}
 
 	private void WriteMode(ref byte[] payload)
 	{
-		if (SensorData.Layout.GetDimensions().bcw())
+		if (SensorData.Model.GetOptionsLayout().HasVox())
 		{
-			payload.SetValue((byte)SensorData.Mode, SensorData.Layout.GetDimensions().api());
+			payload.SetValue((byte)SensorData.Vox, SensorData.Model.GetOptionsLayout().VoxPlace());
 		}
 	}
 
 	private void WriteLevel(ref byte[] payload)
 	{
-		if (SensorData.Layout.GetDimensions().bcx())
+		if (SensorData.Model.GetOptionsLayout().HasBatterySave())
 		{
-			payload.SetValue((byte)SensorData.GetLevel(), SensorData.Layout.GetDimensions().apj());
+			payload.SetValue((byte)SensorData.GetBatterySave(), SensorData.Model.GetOptionsLayout().BatterySavePlace());
 		}
 	}
 
 	private void WriteTemperature(ref byte[] payload)
 	{
-		if (SensorData.Layout.GetDimensions().bcy())
+		if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps())
 		{
-			payload.SetValue((byte)SensorData.Temperature, SensorData.Layout.GetDimensions().apk());
+			payload.SetValue((byte)SensorData.TimeOut, SensorData.Model.GetOptionsLayout().TimeOutStepsPlace());
 			return;
 		}
-		if (SensorData.Layout.GetDimensions().bcz())
+		if (SensorData.Model.GetOptionsLayout().HasTimeOutSeconds())
 		{
-			payload.SetValue((byte)(SensorData.Temperature / 10), SensorData.Layout.GetDimensions().apl());
+			payload.SetValue((byte)(SensorData.TimeOut / 10), SensorData.Model.GetOptionsLayout().TimeOutSecondsPlace());
 		}
 	}
 
 	private void WriteHumidity(ref byte[] payload)
 	{
-		if (SensorData.Layout.GetDimensions().bda())
+		if (SensorData.Model.GetOptionsLayout().HasVoicePrompt())
 		{
-			payload.SetValue((byte)SensorData.Humidity, SensorData.Layout.GetDimensions().apm());
+			payload.SetValue((byte)SensorData.VoicePrompt, SensorData.Model.GetOptionsLayout().VoicePromptPlace());
 		}
 	}
 
 	private void WritePressure(ref byte[] payload)
 	{
-		if (SensorData.Layout.GetDimensions().bdb())
+		if (SensorData.Model.GetOptionsLayout().HasScanMode())
 		{
-			payload.SetValue((byte)SensorData.Pressure, SensorData.Layout.GetDimensions().apn());
+			payload.SetValue((byte)SensorData.ScanMode, SensorData.Model.GetOptionsLayout().ScanModePlace());
 		}
 	}
 
@@ -129,7 +129,7 @@ internal sealed class FrameBuilder
 		this.WriteSecondaryValue(channel, ref payload);
 		this.WritePrimaryCode(channel, ref payload);
 		this.WriteSecondaryCode(channel, ref payload);
-		if (SensorData.Layout.GetTolerance().aod() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().IsPacked() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
 			payload[12] = 0;
 		}
@@ -142,98 +142,98 @@ internal sealed class FrameBuilder
 
 	private void WritePrimaryValue(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bcg())
+		if (SensorData.Model.GetChannelLayout().HasRxFrequency())
 		{
-			this.EncodeValue(SensorData.Readings[0, channel]).CopyTo(payload, SensorData.Layout.GetTolerance().bce());
+			this.EncodeValue(SensorData.Frequencies[0, channel]).CopyTo(payload, SensorData.Model.GetChannelLayout().RxFrequencyPlace());
 		}
 	}
 
 	private void WriteSecondaryValue(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bch() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTxFrequency() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			this.EncodeValue(SensorData.Readings[1, channel]).CopyTo(payload, SensorData.Layout.GetTolerance().aoe());
+			this.EncodeValue(SensorData.Frequencies[1, channel]).CopyTo(payload, SensorData.Model.GetChannelLayout().TxFrequencyPlace());
 		}
 	}
 
 	private void WritePrimaryCode(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bci() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasRxTone() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			ToneCodes.ParseCodeBytes(SensorData.Labels[0, channel]).CopyTo(payload, SensorData.Layout.GetTolerance().aof());
+			ToneCodes.ParseCodeBytes(SensorData.Tones[0, channel]).CopyTo(payload, SensorData.Model.GetChannelLayout().RxTonePlace());
 		}
 	}
 
 	private void WriteSecondaryCode(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bcj() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m && SensorData.Layout.GetTolerance().bch() && SensorData.Readings[1, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTxTone() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m && SensorData.Model.GetChannelLayout().HasTxFrequency() && SensorData.Frequencies[1, channel] > 0m)
 		{
-			ToneCodes.ParseCodeBytes(SensorData.Labels[1, channel]).CopyTo(payload, SensorData.Layout.GetTolerance().aog());
+			ToneCodes.ParseCodeBytes(SensorData.Tones[1, channel]).CopyTo(payload, SensorData.Model.GetChannelLayout().TxTonePlace());
 		}
 	}
 
 	private void WriteAlarm(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bck() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTxPower() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				payload[12] = (byte)(payload[12] | SensorData.Alarms[channel] << SensorData.Layout.GetTolerance().aoh());
+				payload[12] = (byte)(payload[12] | SensorData.TxPowers[channel] << SensorData.Model.GetChannelLayout().TxPowerPlace());
 				return;
 			}
-			payload[SensorData.Layout.GetTolerance().aoh()] = (byte)SensorData.Alarms[channel];
+			payload[SensorData.Model.GetChannelLayout().TxPowerPlace()] = (byte)SensorData.TxPowers[channel];
 		}
 	}
 
 	private void WriteWarning(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bcl() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasBandwidth() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				payload[12] = (byte)(payload[12] | SensorData.Warnings[channel] << SensorData.Layout.GetTolerance().aoi());
+				payload[12] = (byte)(payload[12] | SensorData.Bandwidths[channel] << SensorData.Model.GetChannelLayout().BandwidthPlace());
 				return;
 			}
-			payload[SensorData.Layout.GetTolerance().aoi()] = (byte)SensorData.Warnings[channel];
+			payload[SensorData.Model.GetChannelLayout().BandwidthPlace()] = (byte)SensorData.Bandwidths[channel];
 		}
 	}
 
 	private void WriteFault(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bcm() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasScan() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				payload[12] = (byte)(payload[12] | SensorData.Faults[channel] << SensorData.Layout.GetTolerance().aoj());
+				payload[12] = (byte)(payload[12] | SensorData.Scans[channel] << SensorData.Model.GetChannelLayout().ScanPlace());
 				return;
 			}
-			payload[SensorData.Layout.GetTolerance().aoj()] = (byte)SensorData.Faults[channel];
+			payload[SensorData.Model.GetChannelLayout().ScanPlace()] = (byte)SensorData.Scans[channel];
 		}
 	}
 
 	private void WriteError(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().bcn() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasPttId() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				payload[12] = (byte)(payload[12] | SensorData.Errors[channel] << SensorData.Layout.GetTolerance().aok());
+				payload[12] = (byte)(payload[12] | SensorData.PttIds[channel] << SensorData.Model.GetChannelLayout().PttIdPlace());
 				return;
 			}
-			payload[SensorData.Layout.GetTolerance().aok()] = (byte)SensorData.Errors[channel];
+			payload[SensorData.Model.GetChannelLayout().PttIdPlace()] = (byte)SensorData.PttIds[channel];
 		}
 	}
 
 	private void WriteCode(int channel, ref byte[] payload)
 	{
-		if (SensorData.Layout.GetTolerance().aom() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTalkaround() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				payload[12] = (byte)(payload[12] | SensorData.Codes[channel] << SensorData.Layout.GetTolerance().aol());
+				payload[12] = (byte)(payload[12] | SensorData.Talkarounds[channel] << SensorData.Model.GetChannelLayout().TalkaroundPlace());
 				return;
 			}
-			payload[SensorData.Layout.GetTolerance().aol()] = (byte)SensorData.Codes[channel];
+			payload[SensorData.Model.GetChannelLayout().TalkaroundPlace()] = (byte)SensorData.Talkarounds[channel];
 		}
 	}
 
@@ -297,67 +297,67 @@ internal sealed class FrameBuilder
 
 	private void ReadStatus(byte[] frame)
 	{
-		if (SensorData.Layout.GetDimensions().bcu())
+		if (SensorData.Model.GetOptionsLayout().HasSquelch())
 		{
-			SensorData.Status = (int)frame[SensorData.Layout.GetDimensions().aph()];
+			SensorData.Squelch = (int)frame[SensorData.Model.GetOptionsLayout().SquelchPlace()];
 			return;
 		}
-		SensorData.Status = 0;
+		SensorData.Squelch = 0;
 	}
 
 	private void ReadMode(byte[] frame)
 	{
-		if (SensorData.Layout.GetDimensions().bcw())
+		if (SensorData.Model.GetOptionsLayout().HasVox())
 		{
-			SensorData.Mode = (int)frame[SensorData.Layout.GetDimensions().api()];
+			SensorData.Vox = (int)frame[SensorData.Model.GetOptionsLayout().VoxPlace()];
 			return;
 		}
-		SensorData.Mode = 0;
+		SensorData.Vox = 0;
 	}
 
 	private void ReadLevel(byte[] frame)
 	{
-		if (SensorData.Layout.GetDimensions().bcx())
+		if (SensorData.Model.GetOptionsLayout().HasBatterySave())
 		{
-			SensorData.SetLevel((int)frame[SensorData.Layout.GetDimensions().apj()]);
+			SensorData.SetBatterySave((int)frame[SensorData.Model.GetOptionsLayout().BatterySavePlace()]);
 			return;
 		}
-		SensorData.SetLevel(0);
+		SensorData.SetBatterySave(0);
 	}
 
 	private void ReadTemperature(byte[] frame)
 	{
-		if (SensorData.Layout.GetDimensions().bcy())
+		if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps())
 		{
-			SensorData.Temperature = (int)frame[SensorData.Layout.GetDimensions().apk()];
+			SensorData.TimeOut = (int)frame[SensorData.Model.GetOptionsLayout().TimeOutStepsPlace()];
 			return;
 		}
-		if (SensorData.Layout.GetDimensions().bcz())
+		if (SensorData.Model.GetOptionsLayout().HasTimeOutSeconds())
 		{
-			SensorData.Temperature = (int)frame[SensorData.Layout.GetDimensions().apl()] * 10;
+			SensorData.TimeOut = (int)frame[SensorData.Model.GetOptionsLayout().TimeOutSecondsPlace()] * 10;
 			return;
 		}
-		SensorData.Temperature = 0;
+		SensorData.TimeOut = 0;
 	}
 
 	private void ReadHumidity(byte[] frame)
 	{
-		if (SensorData.Layout.GetDimensions().bda())
+		if (SensorData.Model.GetOptionsLayout().HasVoicePrompt())
 		{
-			SensorData.Humidity = (int)frame[SensorData.Layout.GetDimensions().apm()];
+			SensorData.VoicePrompt = (int)frame[SensorData.Model.GetOptionsLayout().VoicePromptPlace()];
 			return;
 		}
-		SensorData.Humidity = 0;
+		SensorData.VoicePrompt = 0;
 	}
 
 	private void ReadPressure(byte[] frame)
 	{
-		if (SensorData.Layout.GetDimensions().bdb())
+		if (SensorData.Model.GetOptionsLayout().HasScanMode())
 		{
-			SensorData.Pressure = (int)frame[SensorData.Layout.GetDimensions().apn()];
+			SensorData.ScanMode = (int)frame[SensorData.Model.GetOptionsLayout().ScanModePlace()];
 			return;
 		}
-		SensorData.Pressure = 0;
+		SensorData.ScanMode = 0;
 	}
 
 	private void ReadChannel(int channel, byte[] frame)
@@ -375,160 +375,160 @@ internal sealed class FrameBuilder
 
 	private void ReadPrimaryValue(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bcg())
+		if (SensorData.Model.GetChannelLayout().HasRxFrequency())
 		{
-			int offset = SensorData.Layout.GetTolerance().bce();
-			SensorData.Readings[0, channel] = this.DecodeValue(offset, frame);
+			int offset = SensorData.Model.GetChannelLayout().RxFrequencyPlace();
+			SensorData.Frequencies[0, channel] = this.DecodeValue(offset, frame);
 			return;
 		}
-		SensorData.Readings[0, channel] = 0m;
+		SensorData.Frequencies[0, channel] = 0m;
 	}
 
 	private void ReadSecondaryValue(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bch() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTxFrequency() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			int offset = SensorData.Layout.GetTolerance().aoe();
-			SensorData.Readings[1, channel] = this.DecodeValue(offset, frame);
+			int offset = SensorData.Model.GetChannelLayout().TxFrequencyPlace();
+			SensorData.Frequencies[1, channel] = this.DecodeValue(offset, frame);
 			return;
 		}
-		SensorData.Readings[1, channel] = 0m;
+		SensorData.Frequencies[1, channel] = 0m;
 	}
 
 	private void ReadPrimaryCode(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bci() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasRxTone() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			int startIndex = SensorData.Layout.GetTolerance().aof();
-			SensorData.Labels[0, channel] = ToneCodes.FormatCodeAt(startIndex, frame);
+			int startIndex = SensorData.Model.GetChannelLayout().RxTonePlace();
+			SensorData.Tones[0, channel] = ToneCodes.FormatCodeAt(startIndex, frame);
 			return;
 		}
-		SensorData.Labels[0, channel] = string.Empty;
+		SensorData.Tones[0, channel] = string.Empty;
 	}
 
 	private void ReadSecondaryCode(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bcj() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m && SensorData.Layout.GetTolerance().bch() && SensorData.Readings[1, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTxTone() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m && SensorData.Model.GetChannelLayout().HasTxFrequency() && SensorData.Frequencies[1, channel] > 0m)
 		{
-			int startIndex = SensorData.Layout.GetTolerance().aog();
-			SensorData.Labels[1, channel] = ToneCodes.FormatCodeAt(startIndex, frame);
+			int startIndex = SensorData.Model.GetChannelLayout().TxTonePlace();
+			SensorData.Tones[1, channel] = ToneCodes.FormatCodeAt(startIndex, frame);
 			return;
 		}
-		SensorData.Labels[1, channel] = string.Empty;
+		SensorData.Tones[1, channel] = string.Empty;
 	}
 
 	private void ReadAlarm(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bck() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTxPower() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				SensorData.Alarms[channel] = (frame[12] >> SensorData.Layout.GetTolerance().aoh() & 1);
+				SensorData.TxPowers[channel] = (frame[12] >> SensorData.Model.GetChannelLayout().TxPowerPlace() & 1);
 			}
 			else
 			{
-				SensorData.Alarms[channel] = (int)frame[SensorData.Layout.GetTolerance().aoh()];
+				SensorData.TxPowers[channel] = (int)frame[SensorData.Model.GetChannelLayout().TxPowerPlace()];
 			}
-			if (SensorData.Alarms[channel] > 1)
+			if (SensorData.TxPowers[channel] > 1)
 			{
-				SensorData.Alarms[channel] = 0;
+				SensorData.TxPowers[channel] = 0;
 			}
 		}
 		else
 		{
-			SensorData.Alarms[channel] = 0;
+			SensorData.TxPowers[channel] = 0;
 		}
 	}
 
 	private void ReadWarning(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bcl() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasBandwidth() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				SensorData.Warnings[channel] = (frame[12] >> SensorData.Layout.GetTolerance().aoi() & 1);
+				SensorData.Bandwidths[channel] = (frame[12] >> SensorData.Model.GetChannelLayout().BandwidthPlace() & 1);
 			}
 			else
 			{
-				SensorData.Warnings[channel] = (int)frame[SensorData.Layout.GetTolerance().aoi()];
+				SensorData.Bandwidths[channel] = (int)frame[SensorData.Model.GetChannelLayout().BandwidthPlace()];
 			}
-			if (SensorData.Warnings[channel] > 1)
+			if (SensorData.Bandwidths[channel] > 1)
 			{
-				SensorData.Warnings[channel] = 0;
+				SensorData.Bandwidths[channel] = 0;
 			}
 		}
 		else
 		{
-			SensorData.Warnings[channel] = 0;
+			SensorData.Bandwidths[channel] = 0;
 		}
 	}
 
 	private void ReadFault(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bcm() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasScan() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				SensorData.Faults[channel] = (frame[12] >> SensorData.Layout.GetTolerance().aoj() & 1);
+				SensorData.Scans[channel] = (frame[12] >> SensorData.Model.GetChannelLayout().ScanPlace() & 1);
 			}
 			else
 			{
-				SensorData.Faults[channel] = (int)frame[SensorData.Layout.GetTolerance().aoj()];
+				SensorData.Scans[channel] = (int)frame[SensorData.Model.GetChannelLayout().ScanPlace()];
 			}
-			if (SensorData.Faults[channel] > 1)
+			if (SensorData.Scans[channel] > 1)
 			{
-				SensorData.Faults[channel] = 0;
+				SensorData.Scans[channel] = 0;
 			}
 		}
 		else
 		{
-			SensorData.Faults[channel] = 0;
+			SensorData.Scans[channel] = 0;
 		}
 	}
 
 	private void ReadError(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().bcn() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasPttId() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				SensorData.Errors[channel] = (frame[12] >> SensorData.Layout.GetTolerance().aok() & 1);
+				SensorData.PttIds[channel] = (frame[12] >> SensorData.Model.GetChannelLayout().PttIdPlace() & 1);
 			}
 			else
 			{
-				SensorData.Errors[channel] = (int)frame[SensorData.Layout.GetTolerance().aok()];
+				SensorData.PttIds[channel] = (int)frame[SensorData.Model.GetChannelLayout().PttIdPlace()];
 			}
-			if (SensorData.Errors[channel] > 1)
+			if (SensorData.PttIds[channel] > 1)
 			{
-				SensorData.Errors[channel] = 0;
+				SensorData.PttIds[channel] = 0;
 			}
 		}
 		else
 		{
-			SensorData.Errors[channel] = 0;
+			SensorData.PttIds[channel] = 0;
 		}
 	}
 
 	private void ReadCode(int channel, byte[] frame)
 	{
-		if (SensorData.Layout.GetTolerance().aom() && SensorData.Layout.GetTolerance().bcg() && SensorData.Readings[0, channel] > 0m)
+		if (SensorData.Model.GetChannelLayout().HasTalkaround() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
-			if (SensorData.Layout.GetTolerance().aod())
+			if (SensorData.Model.GetChannelLayout().IsPacked())
 			{
-				SensorData.Codes[channel] = (frame[12] >> SensorData.Layout.GetTolerance().aol() & 3);
+				SensorData.Talkarounds[channel] = (frame[12] >> SensorData.Model.GetChannelLayout().TalkaroundPlace() & 3);
 			}
 			else
 			{
-				SensorData.Codes[channel] = (int)frame[SensorData.Layout.GetTolerance().aol()];
+				SensorData.Talkarounds[channel] = (int)frame[SensorData.Model.GetChannelLayout().TalkaroundPlace()];
 			}
-			if (SensorData.Codes[channel] > 2)
+			if (SensorData.Talkarounds[channel] > 2)
 			{
-				SensorData.Codes[channel] = 0;
+				SensorData.Talkarounds[channel] = 0;
 			}
 		}
 		else
 		{
-			SensorData.Codes[channel] = 0;
+			SensorData.Talkarounds[channel] = 0;
 		}
 	}
 
