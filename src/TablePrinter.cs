@@ -138,15 +138,15 @@ internal sealed class TablePrinter
                 runningLeft = 0;
 
                 printRowNumber(ref runningLeft, top, e);
-                printGradeColumn(ref runningLeft, top, e);
-                printRoundColumn(ref runningLeft, top, e);
-                printMaxColumn(ref runningLeft, top, e);
-                printMinColumn(ref runningLeft, top, e);
-                printFDropColumn(ref runningLeft, top, e);
-                printWeightColumn(ref runningLeft, top, e);
-                printThicknessColumn(ref runningLeft, top, e);
-                printWithdrawForceColumn(ref runningLeft, top, e);
-                printSnapToBreakColumn(ref runningLeft, top, e);
+                printRxFrequencyColumn(ref runningLeft, top, e);
+                printTxFrequencyColumn(ref runningLeft, top, e);
+                printRxToneColumn(ref runningLeft, top, e);
+                printTxToneColumn(ref runningLeft, top, e);
+                printTxPowerColumn(ref runningLeft, top, e);
+                printBandwidthColumn(ref runningLeft, top, e);
+                printScanColumn(ref runningLeft, top, e);
+                printPttIdColumn(ref runningLeft, top, e);
+                printTalkaroundColumn(ref runningLeft, top, e);
 
                 top = top + 38;
                 currentRow++;
@@ -414,7 +414,7 @@ internal sealed class TablePrinter
         column++;
     }
 
-    private void printGradeColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printRxFrequencyColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasRxFrequency())
         {
@@ -438,7 +438,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printRoundColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printTxFrequencyColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasTxFrequency())
         {
@@ -466,7 +466,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printMaxColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printRxToneColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasRxTone())
         {
@@ -489,7 +489,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printMinColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printTxToneColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasTxTone())
         {
@@ -512,7 +512,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printFDropColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printTxPowerColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasTxPower())
         {
@@ -541,7 +541,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printWeightColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printBandwidthColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasBandwidth())
         {
@@ -571,7 +571,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printThicknessColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printScanColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasScan())
         {
@@ -601,7 +601,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printWithdrawForceColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printPttIdColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasPttId())
         {
@@ -631,7 +631,7 @@ internal sealed class TablePrinter
         }
     }
 
-    private void printSnapToBreakColumn(ref int column, int top, PrintPageEventArgs e)
+    private void printTalkaroundColumn(ref int column, int top, PrintPageEventArgs e)
     {
         if (SensorData.Model.GetChannelLayout().HasTalkaround())
         {

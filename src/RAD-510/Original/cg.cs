@@ -62,15 +62,15 @@ internal sealed class FrameBuilder
 
 	private void WriteHeaderFields(ref byte[] payload)
 	{
-		this.WriteStatus(ref payload);
-		this.WriteMode(ref payload);
-		this.WriteLevel(ref payload);
-		this.WriteTemperature(ref payload);
-		this.WriteHumidity(ref payload);
-		this.WritePressure(ref payload);
+		this.WriteSquelch(ref payload);
+		this.WriteVox(ref payload);
+		this.WriteBatterySave(ref payload);
+		this.WriteTimeOut(ref payload);
+		this.WriteVoicePrompt(ref payload);
+		this.WriteScanMode(ref payload);
 	}
 
-	private void WriteStatus(ref byte[] payload)
+	private void WriteSquelch(ref byte[] payload)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasSquelch())
 		{
@@ -78,7 +78,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteMode(ref byte[] payload)
+	private void WriteVox(ref byte[] payload)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasVox())
 		{
@@ -86,7 +86,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteLevel(ref byte[] payload)
+	private void WriteBatterySave(ref byte[] payload)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasBatterySave())
 		{
@@ -94,7 +94,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteTemperature(ref byte[] payload)
+	private void WriteTimeOut(ref byte[] payload)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps())
 		{
@@ -107,7 +107,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteHumidity(ref byte[] payload)
+	private void WriteVoicePrompt(ref byte[] payload)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasVoicePrompt())
 		{
@@ -115,7 +115,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WritePressure(ref byte[] payload)
+	private void WriteScanMode(ref byte[] payload)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasScanMode())
 		{
@@ -133,11 +133,11 @@ internal sealed class FrameBuilder
 		{
 			payload[12] = 0;
 		}
-		this.WriteAlarm(channel, ref payload);
-		this.WriteWarning(channel, ref payload);
-		this.WriteFault(channel, ref payload);
-		this.WriteError(channel, ref payload);
-		this.WriteCode(channel, ref payload);
+		this.WriteTxPower(channel, ref payload);
+		this.WriteBandwidth(channel, ref payload);
+		this.WriteScan(channel, ref payload);
+		this.WritePttId(channel, ref payload);
+		this.WriteTalkaround(channel, ref payload);
 	}
 
 	private void WritePrimaryValue(int channel, ref byte[] payload)
@@ -172,7 +172,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteAlarm(int channel, ref byte[] payload)
+	private void WriteTxPower(int channel, ref byte[] payload)
 	{
 		if (SensorData.Model.GetChannelLayout().HasTxPower() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -185,7 +185,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteWarning(int channel, ref byte[] payload)
+	private void WriteBandwidth(int channel, ref byte[] payload)
 	{
 		if (SensorData.Model.GetChannelLayout().HasBandwidth() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -198,7 +198,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteFault(int channel, ref byte[] payload)
+	private void WriteScan(int channel, ref byte[] payload)
 	{
 		if (SensorData.Model.GetChannelLayout().HasScan() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -211,7 +211,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteError(int channel, ref byte[] payload)
+	private void WritePttId(int channel, ref byte[] payload)
 	{
 		if (SensorData.Model.GetChannelLayout().HasPttId() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -224,7 +224,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void WriteCode(int channel, ref byte[] payload)
+	private void WriteTalkaround(int channel, ref byte[] payload)
 	{
 		if (SensorData.Model.GetChannelLayout().HasTalkaround() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -287,15 +287,15 @@ internal sealed class FrameBuilder
 
 	private void ReadHeaderFields(byte[] frame)
 	{
-		this.ReadStatus(frame);
-		this.ReadMode(frame);
-		this.ReadLevel(frame);
-		this.ReadTemperature(frame);
-		this.ReadHumidity(frame);
-		this.ReadPressure(frame);
+		this.ReadSquelch(frame);
+		this.ReadVox(frame);
+		this.ReadBatterySave(frame);
+		this.ReadTimeOut(frame);
+		this.ReadVoicePrompt(frame);
+		this.ReadScanMode(frame);
 	}
 
-	private void ReadStatus(byte[] frame)
+	private void ReadSquelch(byte[] frame)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasSquelch())
 		{
@@ -305,7 +305,7 @@ internal sealed class FrameBuilder
 		SensorData.Squelch = 0;
 	}
 
-	private void ReadMode(byte[] frame)
+	private void ReadVox(byte[] frame)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasVox())
 		{
@@ -315,7 +315,7 @@ internal sealed class FrameBuilder
 		SensorData.Vox = 0;
 	}
 
-	private void ReadLevel(byte[] frame)
+	private void ReadBatterySave(byte[] frame)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasBatterySave())
 		{
@@ -325,7 +325,7 @@ internal sealed class FrameBuilder
 		SensorData.SetBatterySave(0);
 	}
 
-	private void ReadTemperature(byte[] frame)
+	private void ReadTimeOut(byte[] frame)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasTimeOutSteps())
 		{
@@ -340,7 +340,7 @@ internal sealed class FrameBuilder
 		SensorData.TimeOut = 0;
 	}
 
-	private void ReadHumidity(byte[] frame)
+	private void ReadVoicePrompt(byte[] frame)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasVoicePrompt())
 		{
@@ -350,7 +350,7 @@ internal sealed class FrameBuilder
 		SensorData.VoicePrompt = 0;
 	}
 
-	private void ReadPressure(byte[] frame)
+	private void ReadScanMode(byte[] frame)
 	{
 		if (SensorData.Model.GetOptionsLayout().HasScanMode())
 		{
@@ -366,11 +366,11 @@ internal sealed class FrameBuilder
 		this.ReadSecondaryValue(channel, frame);
 		this.ReadPrimaryCode(channel, frame);
 		this.ReadSecondaryCode(channel, frame);
-		this.ReadAlarm(channel, frame);
-		this.ReadWarning(channel, frame);
-		this.ReadFault(channel, frame);
-		this.ReadError(channel, frame);
-		this.ReadCode(channel, frame);
+		this.ReadTxPower(channel, frame);
+		this.ReadBandwidth(channel, frame);
+		this.ReadScan(channel, frame);
+		this.ReadPttId(channel, frame);
+		this.ReadTalkaround(channel, frame);
 	}
 
 	private void ReadPrimaryValue(int channel, byte[] frame)
@@ -417,7 +417,7 @@ internal sealed class FrameBuilder
 		SensorData.Tones[1, channel] = string.Empty;
 	}
 
-	private void ReadAlarm(int channel, byte[] frame)
+	private void ReadTxPower(int channel, byte[] frame)
 	{
 		if (SensorData.Model.GetChannelLayout().HasTxPower() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -440,7 +440,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void ReadWarning(int channel, byte[] frame)
+	private void ReadBandwidth(int channel, byte[] frame)
 	{
 		if (SensorData.Model.GetChannelLayout().HasBandwidth() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -463,7 +463,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void ReadFault(int channel, byte[] frame)
+	private void ReadScan(int channel, byte[] frame)
 	{
 		if (SensorData.Model.GetChannelLayout().HasScan() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -486,7 +486,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void ReadError(int channel, byte[] frame)
+	private void ReadPttId(int channel, byte[] frame)
 	{
 		if (SensorData.Model.GetChannelLayout().HasPttId() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
@@ -509,7 +509,7 @@ internal sealed class FrameBuilder
 		}
 	}
 
-	private void ReadCode(int channel, byte[] frame)
+	private void ReadTalkaround(int channel, byte[] frame)
 	{
 		if (SensorData.Model.GetChannelLayout().HasTalkaround() && SensorData.Model.GetChannelLayout().HasRxFrequency() && SensorData.Frequencies[0, channel] > 0m)
 		{
