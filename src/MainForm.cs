@@ -589,14 +589,14 @@ public sealed class MainForm : Form {
         this.VerticalToolStripMenuItem.Name = "VerticalToolStripMenuItem";
         this.VerticalToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
         this.VerticalToolStripMenuItem.Text = "&Vertical";
-        this.VerticalToolStripMenuItem.Click += new System.EventHandler(OnHorizontal);
+        this.VerticalToolStripMenuItem.Click += new System.EventHandler(OnVertical);
         // 
         // HorizontalToolStripMenuItem
         // 
         this.HorizontalToolStripMenuItem.Name = "HorizontalToolStripMenuItem";
         this.HorizontalToolStripMenuItem.Size = new System.Drawing.Size(160, 22);
         this.HorizontalToolStripMenuItem.Text = "&Horizontal";
-        this.HorizontalToolStripMenuItem.Click += new System.EventHandler(OnVertical);
+        this.HorizontalToolStripMenuItem.Click += new System.EventHandler(OnHorizontal);
         // 
         // MinimizeToolStripMenuItem
         // 
@@ -961,6 +961,7 @@ public sealed class MainForm : Form {
             Data = null;
             Temp = null;
         }
+        if(Data == null) return;
         if(Data.Equals(StringLookup.Get(-592391059))) Data = "RAD-200";
         else if(Data.Equals("RAD10C") || Data.Equals("RAD-10C")) Data = "RAD-210";
         else if(Data.Equals("RAD-510")) Data = "RAD-220";
@@ -987,11 +988,11 @@ public sealed class MainForm : Form {
                 Serializer.Write(SensorData.Frames[I], 0, 22);
             } catch(Exception Error) {
                 MessageBox.Show(this, Error.Message);
-                break;
+                Serializer.Close();
+                return;
             }
         }
-        Serializer.Write(Buffer, 0, 8);
-        Serializer.Close();
+        try { Serializer.Write(Buffer, 0, 8); } finally { Serializer.Close(); }
         SensorData.Saved = true;
     }
     void PreSaveAs() {
@@ -1011,6 +1012,7 @@ public sealed class MainForm : Form {
         } catch(Exception Error) {
             MessageBox.Show(this, Error.Message);
         }
+        SaveAsDialog.Dispose();
     }
     void OnNew(object sender, EventArgs e) {
         if(Confirm() == false) return;
@@ -1278,6 +1280,7 @@ public sealed class MainForm : Form {
                 Settings.Default.Port = SensorData.PortName;
                 Settings.Default.Save();
             }
+            keys.Close();
         }
     }
     void OnToolStrip(object sender, EventArgs e) {

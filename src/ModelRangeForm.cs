@@ -22,6 +22,7 @@ public sealed class ModelRangeForm : Form
 		this.InitializeComponent();
 		this.SuspendLayout();
 		this.ApplyTexts();
+		this.ResumeLayout(false);
 		this.PerformLayout();
 	}
 	private void ApplyTexts()

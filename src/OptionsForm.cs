@@ -456,9 +456,9 @@ public sealed class OptionsForm : Form {
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
         if ((this.ActiveControl is ComboBox) && (keyData == Keys.Return)) {
-            keyData = Keys.Tab;
+            return base.ProcessDialogKey(Keys.Tab);
         }
 
-        return base.ProcessDialogKey(keyData);
+        return base.ProcessCmdKey(ref msg, keyData);
     }
 }

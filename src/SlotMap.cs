@@ -28,6 +28,7 @@ internal sealed class SlotMap
 		string path = System.Windows.Forms.Application.StartupPath + StringLookup.uc(-592393687);
 		string line = string.Empty;
 		int[] key;
+		System.IO.StreamReader reader = null;
 		try
 		{
 			for (int i = 0; i < SlotMap.Slots.Length; i++)
@@ -37,7 +38,7 @@ internal sealed class SlotMap
 					SlotMap.Slots[i][j] = null;
 				}
 			}
-			System.IO.StreamReader reader = new System.IO.StreamReader(path);
+			reader = new System.IO.StreamReader(path);
 			while (!reader.EndOfStream)
 			{
 				line = reader.ReadLine();
@@ -58,6 +59,13 @@ internal sealed class SlotMap
 		{
 			bool result = false;
 			return result;
+		}
+		finally
+		{
+			if (reader != null)
+			{
+				reader.Close();
+			}
 		}
 		return true;
 	}

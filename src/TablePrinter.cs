@@ -56,6 +56,7 @@ internal sealed class TablePrinter
         PrintPreviewDialog pd = new PrintPreviewDialog();
         pd.Document = pd_;
         pd.ShowDialog();
+        pd.Dispose();
     }
 
     public void PrintReport()
@@ -200,7 +201,7 @@ internal sealed class TablePrinter
 
         int left = recPageTitleRect.Left;
         recPageTitleRect = e.MarginBounds;
-        int columnWidth = (((recPageTitleRect.Width) - 48) / (header.Count - 1));
+        int columnWidth = (((recPageTitleRect.Width) - 48) / Math.Max(1, header.Count - 1));
 
 
         for (int x = 0; x < header.Count; x++)
@@ -399,7 +400,7 @@ internal sealed class TablePrinter
 
     private void printRowNumber(ref int column, int top, PrintPageEventArgs e)
     {
-        string title1 = (currentRow + 1).ToString("0.0");
+        string title1 = (currentRow + 1).ToString();
 
         Rectangle titleCell = new Rectangle();
         RectangleF cellText = new RectangleF();
@@ -425,7 +426,7 @@ internal sealed class TablePrinter
 
             if (SensorData.Frequencies[0, currentRow] > 0)
             {
-                title1 = SensorData.Frequencies[0, currentRow].ToString("0.0");
+                title1 = SensorData.Frequencies[0, currentRow].ToString("0.00000");
             }
             else
                 title1 = string.Empty;
@@ -450,7 +451,7 @@ internal sealed class TablePrinter
                 RectangleF cellText = new RectangleF();
 
                 if (SensorData.Frequencies[1, currentRow] > 0)
-                    title1 = SensorData.Frequencies[1, currentRow].ToString("0.0");
+                    title1 = SensorData.Frequencies[1, currentRow].ToString("0.00000");
 
                 else
                     title1 = string.Empty;

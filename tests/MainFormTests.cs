@@ -75,6 +75,8 @@ public class MainFormTests
 			{
 				using (ModelRangeForm form = new ModelRangeForm())
 				{
+					form.ClientSize = new System.Drawing.Size(400, 200);
+					Assert.Equal(400, App.Get<Panel>(form, "buttonPanel").Width);
 					App.Get<ComboBox>(form, "modelComboBox").SelectedIndex = 1;
 					App.Get<ComboBox>(form, "rangeComboBox").SelectedIndex = 1;
 					App.Call(form, "SaveSelection");
@@ -141,6 +143,11 @@ public class MainFormTests
 			App.Call(form, "OnLongSetNoValidated", null, EventArgs.Empty);
 			Assert.Equal(0, SensorData.TimeOut);
 			Assert.Equal(2, SensorData.GetBatterySave());
+			Message key = Message.Create(form.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
+			Assert.Equal(new string[] { SlotMap.Slots[12][18] }, App.Dismissing(delegate { App.Call(form, "ProcessCmdKey", key, Keys.Control | Keys.S); }));
+			form.ActiveControl = App.Get<ComboBox>(form, "longSetNoCombo");
+			Assert.True((bool)App.Call(form, "ProcessCmdKey", key, Keys.Return));
+			Assert.NotSame(App.Get<ComboBox>(form, "longSetNoCombo"), form.ActiveControl);
 			main.Close();
 		}
 	}
@@ -174,6 +181,10 @@ public class MainFormTests
 			App.Get<ToolStripMenuItem>(main, "ToolbarToolStripMenuItem").PerformClick();
 			Assert.True(Settings.Default.Tool);
 			App.Get<ToolStripMenuItem>(main, "CascadeToolStripMenuItem").PerformClick();
+			new OptionsForm { MdiParent = main }.Show();
+			App.Get<ToolStripMenuItem>(main, "VerticalToolStripMenuItem").PerformClick();
+			Assert.Equal(main.MdiChildren[0].Top, main.MdiChildren[1].Top);
+			Assert.NotEqual(main.MdiChildren[0].Left, main.MdiChildren[1].Left);
 			App.Get<ToolStripMenuItem>(main, "CloseAllToolStripMenuItem").PerformClick();
 			Assert.Empty(main.MdiChildren);
 			main.Close();

@@ -179,6 +179,7 @@ public class RulesTests
 			byte[] body = RulesTests.Body(main, 0, 0);
 			Assert.Equal(SlotMap.Slots[12][9], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD999", 6, "V")));
 			Assert.Equal(SlotMap.Slots[12][10], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD200", 6, "Q")));
+			Assert.Equal(SlotMap.Slots[12][9], RulesTests.Open(main, body, new byte[0]));
 			Assert.Equal("V", SensorData.Band.GetName());
 			body[22 + 5] ^= 1;
 			Assert.Equal(SlotMap.Slots[12][1], RulesTests.Open(main, body, RulesTests.Trailer(8, "RAD200", 6, "V")));
