@@ -53,7 +53,6 @@ internal sealed class SlotMap
 					SlotMap.Slots[key[0]][key[1]] = SlotMap.ReadValue(line);
 				}
 			}
-			reader.Close();
 		}
 		catch
 		{

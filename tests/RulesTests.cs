@@ -202,8 +202,6 @@ public class RulesTests
 		}
 		finally
 		{
-			GC.Collect();
-			GC.WaitForPendingFinalizers();
 			App.LoadLanguage();
 		}
 	}
